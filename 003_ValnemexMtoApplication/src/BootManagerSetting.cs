@@ -9,9 +9,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Xml;
 
-using Valnemex.API.Library.Configuration;
 using Valnemex.MtoApplication.Authentication;
-using Valnemex.MtoApplication.DividedWidthMeasure;
 using Valnemex.MtoApplication.MTO.Common;
 
 namespace Valnemex.MtoApplication;

@@ -1,4 +1,3 @@
-using OpenCvSharp;
 using Valnemex.API;
 using Valnemex.API.Autocollimator;
 using Valnemex.API.Library.Autocollimator;
@@ -9,7 +8,6 @@ using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.Platform.Mathematics;
 using Valnemex.Platform.Structs;
 using Valnemex.Platform.Structs.Generic;
-using Valnemex.Platform.Structs.String;
 using Valnemex.Platform.Types;
 using System;
 using System.Collections.Generic;
@@ -35,7 +33,7 @@ namespace ProCo5.ProCo.Common
         private static readonly int timerInterval = 1000;
 
         /// <summary>テスト用の斜度情報画像ファイル名/Inclination test image file path</summary>
-        private static readonly string imageFilePath = @"C:\_Projects\ProCo-V\FS2-22\TestImages\Angle_Image_{0:000}.bmp";
+        private static readonly string imageFilePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestImages", "Angle_Image_{0:000}.bmp");
 
         /// <summary>テスト用の斜度情報画像セット数/Inclination test image file numbers</summary>
         private static readonly int imageFileTotal = 10;

@@ -1,0 +1,397 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.Versioning;
+using System.Windows.Forms;
+
+using Valnemex.MtoApplication.Authentication;
+using Valnemex.MtoApplication.Authentication.Cryptography;
+using Valnemex.MtoApplication.Authentication.DeviceInformations;
+using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
+using Valnemex.MtoApplication.MTO.Common;
+using Valnemex.MtoApplication.MTO.Common.Attributes;
+
+namespace Valnemex.MtoApplication;
+
+/// <summary>
+/// ブートマネージャー。登録された認証ファイルを一覧し、接続されたカメラで認証する。
+/// </summary>
+public class FormBootManager : Form
+{
+    /// <summary>
+    /// 認証ファイル一覧のカラム
+    /// </summary>
+    public enum AuthenticationColumnType
+    {
+        Path,
+        Select,
+        Result,
+        TypeName,
+        ProductSerial,
+        SensorName,
+        Default,
+    }
+
+    #region Fields/バッキングフィールド
+
+    /// <summary>ブートマネージャーの設定/Boot manager setting</summary>
+    private readonly BootManagerSetting bootManagerSetting = new BootManagerSetting();
+
+    /// <summary>行ごとの認証ファイル情報（読めなかった行はnull）/Authentication file of each row, null where it could not be read</summary>
+    private readonly Dictionary<DataGridViewRow, AuthFileInformation?> rowAuthFiles = new Dictionary<DataGridViewRow, AuthFileInformation?>();
+
+    /// <summary>認証に通った行/Rows that passed the authentication</summary>
+    private readonly HashSet<DataGridViewRow> authenticatedRows = new HashSet<DataGridViewRow>();
+
+    private IContainer components;
+    private DataGridView dataGridAuthentication;
+    private Button buttonAdd;
+    private Button buttonRemove;
+    private Button buttonStart;
+    private OpenFileDialog openFileDialogAuthFile;
+
+    #endregion
+
+    /// <summary>
+    /// コンストラクタ
+    /// </summary>
+    [SupportedOSPlatform("windows")]
+    public FormBootManager()
+    {
+        InitializeComponent();
+    }
+
+    #region Event handlers/イベントハンドラ
+
+    private void FormBootManager_Load(object sender, EventArgs e)
+    {
+        try
+        {
+            this.bootManagerSetting.LoadSetting();
+        }
+        catch (Exception ex)
+        {
+            // 設定ファイルが壊れている場合は初期値のままで続行
+            MtoApplicationUtilities.ShowWarningMessage(this, $"The boot manager setting could not be read.\r\n{ex.Message}");
+        }
+
+        this.Size = this.bootManagerSetting.WindowSize;
+        foreach (DataGridViewColumn column in this.dataGridAuthentication.Columns)
+        {
+            if (this.bootManagerSetting.ColumnWidths.TryGetValue((AuthenticationColumnType)column.Index, out var width))
+            {
+                column.Width = width;
+            }
+        }
+
+        foreach (var sensor in this.bootManagerSetting.AuthorizedSensors)
+        {
+            this.addRow(sensor.FilePath, sensor.IsDefault);
+        }
+
+        // 既定のセンサーを選択状態にする
+        var defaultRow = this.dataGridAuthentication.Rows.Cast<DataGridViewRow>()
+            .FirstOrDefault(row => (bool)row.Cells[(int)AuthenticationColumnType.Default].Value);
+        if (defaultRow != null)
+        {
+            this.dataGridAuthentication.CurrentCell = defaultRow.Cells[(int)AuthenticationColumnType.Path];
+        }
+
+        this.updateButtonEnabled();
+    }
+
+    private void FormBootManager_FormClosing(object sender, FormClosingEventArgs e)
+    {
+        this.bootManagerSetting.WindowSize = this.WindowState == FormWindowState.Normal ? this.Size : this.RestoreBounds.Size;
+        foreach (DataGridViewColumn column in this.dataGridAuthentication.Columns)
+        {
+            this.bootManagerSetting.ColumnWidths[(AuthenticationColumnType)column.Index] = column.Width;
+        }
+
+        this.bootManagerSetting.AuthorizedSensors.Clear();
+        this.bootManagerSetting.AuthorizedSensors.AddRange(this.dataGridAuthentication.Rows.Cast<DataGridViewRow>()
+            .Select(row => new AuthorizedSensor()
+            {
+                FilePath = (string)row.Cells[(int)AuthenticationColumnType.Path].Value,
+                IsDefault = (bool)row.Cells[(int)AuthenticationColumnType.Default].Value,
+            }));
+
+        try
+        {
+            this.bootManagerSetting.SaveSetting();
+        }
+        catch (Exception ex)
+        {
+            MtoApplicationUtilities.ShowExceptionMessage(this, ex);
+        }
+    }
+
+    private void buttonAdd_Click(object sender, EventArgs e)
+    {
+        if (this.openFileDialogAuthFile.ShowDialog(this) != DialogResult.OK)
+        {
+            return;
+        }
+
+        var row = this.addRow(this.openFileDialogAuthFile.FileName, false);
+        this.dataGridAuthentication.CurrentCell = row.Cells[(int)AuthenticationColumnType.Path];
+        this.showReadError(row);
+    }
+
+    private void buttonRemove_Click(object sender, EventArgs e)
+    {
+        var row = this.dataGridAuthentication.CurrentRow;
+        if (row == null)
+        {
+            return;
+        }
+
+        this.rowAuthFiles.Remove(row);
+        this.authenticatedRows.Remove(row);
+        this.dataGridAuthentication.Rows.Remove(row);
+        this.updateButtonEnabled();
+    }
+
+    private void dataGridAuthentication_CellContentClick(object sender, DataGridViewCellEventArgs e)
+    {
+        if (e.RowIndex < 0)
+        {
+            return;
+        }
+
+        var row = this.dataGridAuthentication.Rows[e.RowIndex];
+        switch ((AuthenticationColumnType)e.ColumnIndex)
+        {
+            case AuthenticationColumnType.Select:
+                // 認証ファイルを選び直す
+                this.openFileDialogAuthFile.FileName = (string)row.Cells[(int)AuthenticationColumnType.Path].Value;
+                if (this.openFileDialogAuthFile.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.readAuthFile(row, this.openFileDialogAuthFile.FileName);
+                    this.showReadError(row);
+                }
+                break;
+
+            case AuthenticationColumnType.Default:
+                // 既定のセンサーは1つだけ
+                this.dataGridAuthentication.EndEdit();
+                if ((bool)row.Cells[(int)AuthenticationColumnType.Default].Value)
+                {
+                    foreach (DataGridViewRow other in this.dataGridAuthentication.Rows)
+                    {
+                        if (other != row)
+                        {
+                            other.Cells[(int)AuthenticationColumnType.Default].Value = false;
+                        }
+                    }
+                }
+                break;
+        }
+    }
+
+    private void dataGridAuthentication_CurrentCellChanged(object sender, EventArgs e)
+    {
+        this.updateButtonEnabled();
+    }
+
+    #endregion
+
+    #region Private methods/プライベートメソッド
+
+    /// <summary>
+    /// 認証ファイルの行を追加して読み込む
+    /// </summary>
+    private DataGridViewRow addRow(string filePath, bool isDefault)
+    {
+        var index = this.dataGridAuthentication.Rows.Add();
+        var row = this.dataGridAuthentication.Rows[index];
+        row.Cells[(int)AuthenticationColumnType.Select].Value = "...";
+        row.Cells[(int)AuthenticationColumnType.Default].Value = isDefault;
+        this.readAuthFile(row, filePath);
+        return row;
+    }
+
+    /// <summary>
+    /// 認証ファイルを読み込み、接続されたカメラで認証して行に表示する
+    /// </summary>
+    private void readAuthFile(DataGridViewRow row, string filePath)
+    {
+        row.Cells[(int)AuthenticationColumnType.Path].Value = filePath;
+        this.authenticatedRows.Remove(row);
+
+        AuthFileInformation? authFile = null;
+        string result;
+        string reason;
+        try
+        {
+            authFile = AuthFileInformation.Load(filePath);
+            if (authenticate(authFile, out reason))
+            {
+                this.authenticatedRows.Add(row);
+                result = "OK";
+            }
+            else
+            {
+                result = "NG";
+            }
+        }
+        catch (Exception ex)
+        {
+            // 読めないファイルは理由を表示して続行
+            result = "Error";
+            reason = ex.Message;
+        }
+
+        this.rowAuthFiles[row] = authFile;
+        row.Cells[(int)AuthenticationColumnType.Result].Value = result;
+        row.Cells[(int)AuthenticationColumnType.Result].ToolTipText = reason;
+        row.Cells[(int)AuthenticationColumnType.TypeName].Value = authFile?.TypeName ?? string.Empty;
+        row.Cells[(int)AuthenticationColumnType.ProductSerial].Value = authFile?.ProductSerialNumber ?? string.Empty;
+        row.Cells[(int)AuthenticationColumnType.SensorName].Value = authFile == null ? string.Empty : authFile.SensorType.GetText() ?? authFile.SensorType.ToString();
+        this.updateButtonEnabled();
+    }
+
+    /// <summary>
+    /// 読み込めなかった認証ファイルの理由を表示する
+    /// </summary>
+    private void showReadError(DataGridViewRow row)
+    {
+        if (this.rowAuthFiles[row] == null)
+        {
+            MtoApplicationUtilities.ShowErrorMessage(this, $"The authentication file could not be read.\r\n{row.Cells[(int)AuthenticationColumnType.Result].ToolTipText}");
+        }
+    }
+
+    /// <summary>
+    /// 認証ファイルの各カメラの署名を、接続されたカメラのシリアル番号とプログラムの公開鍵で検証する
+    /// </summary>
+    /// <param name="authFile">認証ファイル情報</param>
+    /// <param name="reason">認証できなかった理由</param>
+    /// <returns>true:全てのカメラが認証された false:認証されなかった</returns>
+    private static bool authenticate(AuthFileInformation authFile, out string reason)
+    {
+        var publicKey = Properties.Resources.PublicKey;
+        if (publicKey == null)
+        {
+            reason = "The program holds no public key: no authentication file can be verified.";
+            return false;
+        }
+
+        using (var rsa = new RSACryption())
+        {
+            rsa.LoadKey(KeyType.Public, publicKey);
+            var connectedDevices = MtoApplicationUtilities.EnumerateDevice();
+            foreach (var device in authFile.Devices)
+            {
+                // 署名がシリアル番号に一致するカメラを探す
+                var sensor = connectedDevices.FirstOrDefault(component => rsa.Verify(component.SerialNumber, device.Camera.Hash));
+                if (sensor == null)
+                {
+                    reason = $"No connected camera matches the {device.CameraType} camera of the authentication file.";
+                    return false;
+                }
+
+                device.Camera.SerialNumber = sensor.SerialNumber;
+            }
+        }
+
+        reason = "Authenticated.";
+        return true;
+    }
+
+    private void updateButtonEnabled()
+    {
+        var row = this.dataGridAuthentication.CurrentRow;
+        this.buttonRemove.Enabled = row != null;
+        this.buttonStart.Enabled = row != null && this.authenticatedRows.Contains(row);
+    }
+
+    #endregion
+
+    private void InitializeComponent()
+    {
+        this.components = new Container();
+        this.dataGridAuthentication = new DataGridView();
+        this.buttonAdd = new Button();
+        this.buttonRemove = new Button();
+        this.buttonStart = new Button();
+        this.openFileDialogAuthFile = new OpenFileDialog();
+        ((ISupportInitialize)this.dataGridAuthentication).BeginInit();
+        this.SuspendLayout();
+        //
+        // dataGridAuthentication
+        //
+        this.dataGridAuthentication.AllowUserToAddRows = false;
+        this.dataGridAuthentication.AllowUserToDeleteRows = false;
+        this.dataGridAuthentication.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+        this.dataGridAuthentication.Columns.AddRange(new DataGridViewColumn[]
+        {
+            new DataGridViewTextBoxColumn() { Name = "columnPath", HeaderText = "Authentication File", ReadOnly = true },
+            new DataGridViewButtonColumn() { Name = "columnSelect", HeaderText = "" },
+            new DataGridViewTextBoxColumn() { Name = "columnResult", HeaderText = "Result", ReadOnly = true },
+            new DataGridViewTextBoxColumn() { Name = "columnTypeName", HeaderText = "Type Name", ReadOnly = true },
+            new DataGridViewTextBoxColumn() { Name = "columnProductSerial", HeaderText = "Product Serial", ReadOnly = true },
+            new DataGridViewTextBoxColumn() { Name = "columnSensorName", HeaderText = "Sensor", ReadOnly = true },
+            new DataGridViewCheckBoxColumn() { Name = "columnDefault", HeaderText = "Default" },
+        });
+        this.dataGridAuthentication.Location = new Point(12, 12);
+        this.dataGridAuthentication.MultiSelect = false;
+        this.dataGridAuthentication.Name = "dataGridAuthentication";
+        this.dataGridAuthentication.RowHeadersVisible = false;
+        this.dataGridAuthentication.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        this.dataGridAuthentication.Size = new Size(932, 290);
+        this.dataGridAuthentication.TabIndex = 0;
+        this.dataGridAuthentication.CellContentClick += this.dataGridAuthentication_CellContentClick;
+        this.dataGridAuthentication.CurrentCellChanged += this.dataGridAuthentication_CurrentCellChanged;
+        //
+        // buttonAdd
+        //
+        this.buttonAdd.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+        this.buttonAdd.Location = new Point(12, 310);
+        this.buttonAdd.Name = "buttonAdd";
+        this.buttonAdd.Size = new Size(96, 28);
+        this.buttonAdd.TabIndex = 1;
+        this.buttonAdd.Text = "Add...";
+        this.buttonAdd.Click += this.buttonAdd_Click;
+        //
+        // buttonRemove
+        //
+        this.buttonRemove.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+        this.buttonRemove.Location = new Point(114, 310);
+        this.buttonRemove.Name = "buttonRemove";
+        this.buttonRemove.Size = new Size(96, 28);
+        this.buttonRemove.TabIndex = 2;
+        this.buttonRemove.Text = "Remove";
+        this.buttonRemove.Click += this.buttonRemove_Click;
+        //
+        // buttonStart
+        //
+        this.buttonStart.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+        this.buttonStart.Location = new Point(848, 310);
+        this.buttonStart.Name = "buttonStart";
+        this.buttonStart.Size = new Size(96, 28);
+        this.buttonStart.TabIndex = 3;
+        this.buttonStart.Text = "Start";
+        //
+        // openFileDialogAuthFile
+        //
+        this.openFileDialogAuthFile.Title = "Authentication File";
+        //
+        // FormBootManager
+        //
+        this.ClientSize = new Size(956, 345);
+        this.Controls.Add(this.dataGridAuthentication);
+        this.Controls.Add(this.buttonAdd);
+        this.Controls.Add(this.buttonRemove);
+        this.Controls.Add(this.buttonStart);
+        this.Name = "FormBootManager";
+        this.StartPosition = FormStartPosition.CenterScreen;
+        this.Text = "Boot Manager";
+        this.Load += this.FormBootManager_Load;
+        this.FormClosing += this.FormBootManager_FormClosing;
+        ((ISupportInitialize)this.dataGridAuthentication).EndInit();
+        this.ResumeLayout(false);
+    }
+}
