@@ -681,7 +681,7 @@ namespace ProCo5.ProCo.Common
 
         /// <summary>
         /// 軸に平行な直線のハフ変換: level 以上の画素が列・行ごとに投じる票を数え、
-        /// HoughThreshold 以上で最多の列(X)と行(Y)を返します。見つからない軸は -1。
+        /// 最多票が HoughThreshold 以上なら最多票の列(X)・行(Y)の中央を返します。見つからない軸は -1。
         /// </summary>
         private PointD detectLines(double[] weights, int stride, Rectangle area, double level)
         {
@@ -699,10 +699,20 @@ namespace ProCo5.ProCo.Common
                 }
             }
 
-            int column = Array.IndexOf(columnVotes, columnVotes.Max());
-            int row = Array.IndexOf(rowVotes, rowVotes.Max());
-            return new PointD(columnVotes[column] >= this.HoughThreshold ? area.Left + column : -1,
-                              rowVotes[row] >= this.HoughThreshold ? area.Top + row : -1);
+            return new PointD(findLine(columnVotes, area.Left), findLine(rowVotes, area.Top));
+        }
+
+        /// <summary>
+        /// 最多票が HoughThreshold 以上なら、最多票の位置の平均(太い線の中央)を返します。そうでなければ -1。
+        /// </summary>
+        private double findLine(int[] votes, int offset)
+        {
+            int maximumVotes = votes.Max();
+            if (maximumVotes < this.HoughThreshold)
+            {
+                return -1;
+            }
+            return offset + Enumerable.Range(0, votes.Length).Where(i => votes[i] == maximumVotes).Average();
         }
 
         /// <summary>
