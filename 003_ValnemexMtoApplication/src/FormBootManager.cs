@@ -10,8 +10,10 @@ using Valnemex.MtoApplication.Authentication;
 using Valnemex.MtoApplication.Authentication.Cryptography;
 using Valnemex.MtoApplication.Authentication.DeviceInformations;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
+using Valnemex.MtoApplication.MeasurementForms;
 using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.MTO.Common.Attributes;
+using Valnemex.MtoApplication.Options.AutoSave;
 
 namespace Valnemex.MtoApplication;
 
@@ -44,6 +46,9 @@ public class FormBootManager : Form
 
     /// <summary>認証に通った行/Rows that passed the authentication</summary>
     private readonly HashSet<DataGridViewRow> authenticatedRows = new HashSet<DataGridViewRow>();
+
+    /// <summary>製品シリアル番号ごとの測定ウィンドウの状態/Measurement window state of each product serial</summary>
+    private readonly Dictionary<string, AutoSaveOption> autoSaveOptions = new Dictionary<string, AutoSaveOption>();
 
     private IContainer components;
     private DataGridView dataGridAuthentication;
@@ -154,6 +159,39 @@ public class FormBootManager : Form
         this.updateButtonEnabled();
     }
 
+    private void buttonStart_Click(object sender, EventArgs e)
+    {
+        var row = this.dataGridAuthentication.CurrentRow;
+        if (row == null || !this.authenticatedRows.Contains(row))
+        {
+            return;
+        }
+
+        var authFile = this.rowAuthFiles[row]!;
+        if (!this.autoSaveOptions.TryGetValue(authFile.ProductSerialNumber, out var autoSaveOption))
+        {
+            autoSaveOption = new AutoSaveOption();
+            this.autoSaveOptions.Add(authFile.ProductSerialNumber, autoSaveOption);
+        }
+
+        FormMeasurementBase form;
+        try
+        {
+            form = CreateMeasurementForm(authFile, autoSaveOption);
+        }
+        catch (Exception ex)
+        {
+            MtoApplicationUtilities.ShowExceptionMessage(this, ex);
+            return;
+        }
+
+        // 測定ウィンドウを開いている間はブートマネージャーを隠す
+        form.NotifyBootManagerShow += this.showBootManager;
+        form.FormClosed += (s, args) => this.showBootManager(true);
+        this.Hide();
+        form.Show();
+    }
+
     private void dataGridAuthentication_CellContentClick(object sender, DataGridViewCellEventArgs e)
     {
         if (e.RowIndex < 0)
@@ -199,6 +237,40 @@ public class FormBootManager : Form
     #endregion
 
     #region Private methods/プライベートメソッド
+
+    /// <summary>
+    /// 認証されたセンサーの測定ウィンドウを作成する
+    /// </summary>
+    /// <param name="authFile">認証ファイル情報</param>
+    /// <param name="autoSaveOption">測定ウィンドウの状態</param>
+    /// <returns>センサー種別の測定ウィンドウ</returns>
+    [SupportedOSPlatform("windows")]
+    internal static FormMeasurementBase CreateMeasurementForm(AuthFileInformation authFile, AutoSaveOption autoSaveOption)
+    {
+        switch (authFile.SensorType)
+        {
+            case SensorType.LAC:
+                return new FormLac(authFile, autoSaveOption);
+            case SensorType.ProCo:
+                return new FormProCo(authFile, autoSaveOption);
+            case SensorType.LAC3D:
+                return new FormLac3D(authFile, autoSaveOption);
+            default:
+                throw new NotSupportedException($"There is no measurement window for the sensor type {authFile.SensorType}.");
+        }
+    }
+
+    /// <summary>
+    /// 測定ウィンドウの要求でブートマネージャーを表示する
+    /// </summary>
+    private void showBootManager(bool visible)
+    {
+        this.Visible = visible;
+        if (visible)
+        {
+            this.Activate();
+        }
+    }
 
     /// <summary>
     /// 認証ファイルの行を追加して読み込む
@@ -374,6 +446,7 @@ public class FormBootManager : Form
         this.buttonStart.Size = new Size(96, 28);
         this.buttonStart.TabIndex = 3;
         this.buttonStart.Text = "Start";
+        this.buttonStart.Click += this.buttonStart_Click;
         //
         // openFileDialogAuthFile
         //

@@ -8,5 +8,11 @@ namespace Valnemex.API.Library.Device
     {
         /// <summary>シリアル番号</summary>
         public string SerialNumber { get; set; } = string.Empty;
+
+        /// <summary>カメラのメーカー名</summary>
+        public string VendorName { get; set; } = string.Empty;
+
+        /// <summary>カメラの型式名</summary>
+        public string ModelName { get; set; } = string.Empty;
     }
 }

@@ -11,6 +11,9 @@ namespace Valnemex.Platform.Mathematics
         /// <summary>ミリをマイクロに変換します (×1000)。</summary>
         public static double MiliToMicro(this double value) => value * 1000.0;
 
+        /// <summary>ミリをマイクロに変換します (×1000)。</summary>
+        public static decimal MiliToMicro(this decimal value) => value * 1000m;
+
         /// <summary>マイクロをミリに変換します (÷1000)。</summary>
         public static double MicroToMili(this double value) => value / 1000.0;
 

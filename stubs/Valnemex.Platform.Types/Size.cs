@@ -16,8 +16,17 @@ namespace Valnemex.Platform.Types
             this.Height = height;
         }
 
-        public T Width { get; }
+        public T Width { get; set; }
 
-        public T Height { get; }
+        public T Height { get; set; }
+
+        /// <summary>
+        /// null か、幅か高さが既定値 (0) のとき true
+        /// </summary>
+        public static bool IsNullOrEmpty(Size<T>? size)
+        {
+            var comparer = System.Collections.Generic.EqualityComparer<T>.Default;
+            return size == null || comparer.Equals(size.Width, default!) || comparer.Equals(size.Height, default!);
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace Valnemex.MtoApplication.MTO
 		/// <summary>
 		/// 演算結果
 		/// </summary>
-		public virtual CalculationResultBase[] CalculationResults { get; }
+		public CalculationResultBase[] CalculationResults { get; private protected set; }
 		/// <summary>
 		/// ビームの検出の有無を表します。
 		/// </summary>

@@ -44,14 +44,14 @@ namespace Valnemex.MtoApplication.MTO
             {
                 // Resets the elements to default but keeps the length, so TryGetAngle still
                 // succeeds for in-range indexes afterwards.
-                Array.Clear(angles);
+                Array.Clear(angles, 0, angles.Length);
             }
         }
         public void ClearCorrectedAngle()
         {
             lock (lockObjectAngle)
             {
-                Array.Clear(correctedAngles);
+                Array.Clear(correctedAngles, 0, correctedAngles.Length);
             }
         }
         public void ClearDisplacement()
@@ -60,7 +60,7 @@ namespace Valnemex.MtoApplication.MTO
             {
                 // Zeroes the values without shrinking, so TryGetDisplacement then returns true
                 // with 0.
-                Array.Clear(displacements);
+                Array.Clear(displacements, 0, displacements.Length);
             }
         }
         public bool TryGetAngle(int index, out PointD angle)

@@ -522,7 +522,7 @@ namespace Valnemex.MtoApplication.MTO
                             data[w] = value;
                         }
 
-                        var strLine = string.Join(',', data);
+                        var strLine = string.Join(",", data);
                         writer.WriteLine(strLine);
                     }
                 }
@@ -566,7 +566,7 @@ namespace Valnemex.MtoApplication.MTO
                             data[w] = labelingData.Pixels[index];
                         }
 
-                        var strLine = string.Join(',', data);
+                        var strLine = string.Join(",", data);
                         writer.WriteLine(strLine);
                     }
                 }
@@ -1012,7 +1012,7 @@ namespace Valnemex.MtoApplication.MTO
                             data[w] = value;
                         }
 
-                        var strLine = string.Join(',', data);
+                        var strLine = string.Join(",", data);
                         writer.WriteLine(strLine);
                     }
                 }

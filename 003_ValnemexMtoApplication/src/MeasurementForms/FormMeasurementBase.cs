@@ -7,6 +7,7 @@ using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.MTO.Displacement;
 using Valnemex.MtoApplication.MTO.MtoEventArgs;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;
+using Valnemex.MtoApplication.MTO.UserControls;
 using Valnemex.MtoApplication.MTO.Profile;
 using Valnemex.MtoApplication.Options;
 using Valnemex.MtoApplication.Options.AutoSave;
@@ -370,6 +371,38 @@ namespace Valnemex.MtoApplication.MeasurementForms
             return panel;
         }
 
+        /// <summary>
+        /// Creates the view panels of the given cameras and places them side by side, left to right,
+        /// between the logo and the footer. The window is widened by one view width for each
+        /// further view.
+        /// </summary>
+        /// <param name="cameraTypes">The cameras of the views, left to right.</param>
+        [SupportedOSPlatform("windows")]
+        protected void CreateViewPanels(params CameraType[] cameraTypes)
+        {
+            var tableViews = new DoubleBufferingTableLayoutPanel
+            {
+                ColumnCount = cameraTypes.Length,
+                RowCount = 1,
+                Dock = DockStyle.Fill,
+                Margin = new Padding(0),
+            };
+            foreach (var cameraType in cameraTypes)
+            {
+                var device = this.AuthFileInformation.Devices.First(authFileDevice => authFileDevice.CameraType == cameraType);
+                var panel = this.CreateViewPanel(this.AuthFileInformation.SensorType, device, this.AuthFileInformation.WaveLength,
+                    this.AuthFileInformation.ProductSerialNumber, this.AuthFileInformation.TypeName);
+                tableViews.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / cameraTypes.Length));
+                tableViews.Controls.Add(panel);
+                this.panelViews.Add(cameraType, panel);
+                this.containerControls.Add(cameraType, tableViews);
+            }
+            this.ClientSize = new Size(this.ClientSize.Width * cameraTypes.Length, this.ClientSize.Height);
+            this.Controls.Add(tableViews);
+            // Docked last, so it fills what the logo, the menu and the footer leave.
+            tableViews.BringToFront();
+        }
+
         protected virtual void ResetWindowSize()
         {
             this.WindowState = FormWindowState.Normal;
@@ -600,7 +633,7 @@ namespace Valnemex.MtoApplication.MeasurementForms
                         break;
                     case CameraType.Angle:
                     case CameraType.Displacement:
-                        if (this.autoSaveOption.LeftPanelSplitterDistance <= 0)
+                        if (this.autoSaveOption.RightPanelSplitterDistance <= 0)
                             panelView.Value.SplitterDistance = panelView.Value.DefaultSplitterDistance;
                         else
                             panelView.Value.SplitterDistance = this.autoSaveOption.RightPanelSplitterDistance;

@@ -2,7 +2,6 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
 using Valnemex.API.Beams;
-using Valnemex.HMI.Beams;
 using Valnemex.MtoApplication.Authentication.DeviceInformations;
 using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Runtime.Versioning;
-using OptionsTable;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Attributes;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
 using Valnemex.MtoApplication.MTO;
@@ -8,7 +7,6 @@ using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.Options.Angle;
 using Valnemex.MtoApplication.Options.Displacement;
 using Valnemex.MtoApplication.Options.Profile;
-using Valnemex.MtoApplication.Options.Table;
 
 namespace Valnemex.MtoApplication.Options;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using Valnemex.Platform.Backup;
 using Valnemex.Platform.Types;
-using Valnemex.MtoApplication.MTO.ProductSpecifications.Keywords;
 using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.Authentication.DeviceInformations;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;

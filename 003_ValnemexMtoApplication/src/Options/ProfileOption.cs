@@ -1,6 +1,5 @@
 using Valnemex.API.Beams;
 using Valnemex.API.Library.Device;
-using Valnemex.HMI.Beams;
 using Valnemex.MtoApplication.Authentication.DeviceInformations;
 using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;

@@ -240,7 +240,7 @@ namespace Valnemex.MtoApplication.Communications.Commands
             }
 
             // Any unit other than mm is reported as "um".
-            string lengthUnit = profileOption.LengthUnit == Options.ProfileOption.Length_Unit.mm ? "mm" : "um";
+            string lengthUnit = profileOption.LengthUnit == Options.LengthUnit.Millimeter ? "mm" : "um";
 
             if (!profileOption.BeamProfilerConfig.ImageProcessingMode)
             {

@@ -44,6 +44,7 @@ namespace Valnemex.MtoApplication.MTO.Angle
                 // BeamProfiler_NewResult or getAveragingResult writes a CalculationResult into it,
                 // so code reading it early must expect null entries.
                 calculationResults = new CalculationResult[resultLength];
+                base.CalculationResults = calculationResults;
             }
 
             #endregion public field
@@ -53,7 +54,7 @@ namespace Valnemex.MtoApplication.MTO.Angle
             /// <summary>
             /// YAWの計算結果を返す。
             /// </summary>
-            public override CalculationResult[] CalculationResults
+            public new CalculationResult[] CalculationResults
             {
                 get { return calculationResults; }
             }
@@ -322,7 +323,7 @@ namespace Valnemex.MtoApplication.MTO.Angle
         /// </summary>
         protected override internal string StubImageFilePath
         {
-            get { return @"C:\_Projects\ProCo-V\FS2-22\TestImages\Angle_Image_{0:000}.bmp"; }
+            get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestImages", "Angle_Image_{0:000}.bmp"); }
         }
 
         #endregion private property
@@ -403,7 +404,7 @@ namespace Valnemex.MtoApplication.MTO.Angle
 
             // A stored displacement counts only if it is a normal double: zero, subnormal, NaN and
             // infinity all fall through to the substitute value or to false.
-            if (SharedData?.TryGetDisplacement(index, out displacement) == true && double.IsNormal(displacement))
+            if (SharedData?.TryGetDisplacement(index, out displacement) == true && !double.IsInfinity(displacement) && Math.Abs(displacement) >= 2.2250738585072014E-308)
             {
                 return true;
             }

@@ -51,7 +51,7 @@ namespace Valnemex.MtoApplication.MTO.Common
         /// <summary>
         /// シミュレーションで起動されていることを示します。 
         /// </summary>
-        public static bool IsStub { get; private set; }
+        public static bool IsStub { get; internal set; }
 
         #endregion
 
@@ -719,7 +719,7 @@ namespace Valnemex.MtoApplication.MTO.Common
         /// Only millimeter and micrometer have labels. Other units throw
         /// InvalidEnumArgumentException before any label changes.
         /// </summary>
-        public static void UpdateLengthUnitLabelControls(Control[] labelControls, LengthUnit lengthUnit)
+        public static void UpdateLengthUnitLabelControls(this Control[] labelControls, LengthUnit lengthUnit)
         {
             string lengthUnitText;
 

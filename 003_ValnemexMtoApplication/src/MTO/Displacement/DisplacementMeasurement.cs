@@ -1,11 +1,8 @@
 using Valnemex.API.Library;
-using Valnemex.API.Library.Algorithm;
 using Valnemex.API.Library.ImageProcessing;
-using Valnemex.Common;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.Options;
 using Valnemex.MtoApplication.Options.Displacement;
-using Valnemex.MtoApplication.Options.Enums;
 using Valnemex.MtoApplication.MTO.MtoEventArgs;
 using Valnemex.Platform.Mathematics;
 using Valnemex.Platform.Types;
@@ -15,6 +12,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Valnemex.MtoApplication.Authentication.DeviceInformations;
+using DeviceCalibration = Valnemex.MtoApplication.Authentication.DeviceInformations.DeviceCalibration;
 using System.Drawing;
 using System.Collections.Concurrent;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
@@ -88,7 +86,7 @@ namespace Valnemex.MtoApplication.MTO.Displacement
         private double widthMargin =>
                 polynomialCoefficients != null && polynomialCoefficients.Count > 0 ? DisplacementLimit * WidthMarginRatio : 0;
 
-        protected internal override string StubImageFilePath => @"C:\_Projects\ProCo-V\FS2-22\TestImages\LAC-3D_SampeImages\1\Displacement_Image_{0:000}.bmp";
+        protected internal override string StubImageFilePath => System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestImages", "LAC-3D_SampeImages", "1", "Displacement_Image_{0:000}.bmp");
 
         public override bool IsCalibrated => beamProfiler.IsCalibrated;
 
@@ -453,9 +451,10 @@ namespace Valnemex.MtoApplication.MTO.Displacement
                 // Entries start as null; the caller must fill every index before IsContainsNaN or
                 // averaging reads them.
                 calculationResults = new CalculationResult[resultLength];
+                base.CalculationResults = calculationResults;
             }
 
-            public override CalculationResult[] CalculationResults
+            public new CalculationResult[] CalculationResults
             {
                 get { return calculationResults; }
             }

@@ -4,8 +4,6 @@ using System.Drawing;
 using Valnemex.API.Library.Optics;
 using Valnemex.MtoApplication.Options;
 using Valnemex.Platform.Types;
-using Valnemex.UICommon;
-using Valnemex.UICommon.Extensions;
 
 namespace Valnemex.MtoApplication.MTO.Displacement
 {

@@ -1479,9 +1479,9 @@ namespace Valnemex.MtoApplication.MTO.Displacement
             bool isGetAngle = this.displacementMeasurement.TryGetAngle(0, out PointD angle);
             // The shared buffers are reused across frames and must be cleared. Peaks build up with
             // max, and a leftover displacement would be plotted as if it were valid.
-            Array.Clear(this.lowerImageData);
-            Array.Clear(this.lowerImagePeaks);
-            Array.Clear(this.lowerImageDisplacements);
+            Array.Clear(this.lowerImageData, 0, this.lowerImageData.Length);
+            Array.Clear(this.lowerImagePeaks, 0, this.lowerImagePeaks.Length);
+            Array.Clear(this.lowerImageDisplacements, 0, this.lowerImageDisplacements.Length);
 
             // Each worker owns one column x and walks down it in steps of width, so no two threads
             // write the same element.

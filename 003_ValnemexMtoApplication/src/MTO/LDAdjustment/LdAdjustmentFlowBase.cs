@@ -318,7 +318,7 @@ namespace Valnemex.MtoApplication.MTO.LDAdjustment
             option.ExposureTime = option.AutoExposureInitial;
             // The initial exposure is clamped into [AutoExposureMin, AutoExposureMax], which keeps
             // the limit checks based on equality meaningful.
-            option.ExposureTime = Math.Clamp(option.ExposureTime, option.AutoExposureMin, option.AutoExposureMax);
+            option.ExposureTime = Math.Min(Math.Max(option.ExposureTime, option.AutoExposureMin), option.AutoExposureMax);
         }
 
         /// <summary>
@@ -936,7 +936,7 @@ namespace Valnemex.MtoApplication.MTO.LDAdjustment
                 // The column order must match the CSV header written in LogOutput. NaN values
                 // print as "-".
                 return string.Join(
-                    ','
+                    ","
                     , this.CameraType
                     , this.TimeStamp
                     , this.ProcessingTime

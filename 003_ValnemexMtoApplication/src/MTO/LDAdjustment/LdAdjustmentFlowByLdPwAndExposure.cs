@@ -126,7 +126,7 @@ namespace Valnemex.MtoApplication.MTO.LDAdjustment
             base.SetInitialSetting();
             this.currentLdPower = option.AutoLdPowerInitial;
             // The initial LD power is clamped into [AutoLdPowerMin, AutoLdPowerMax].
-            this.currentLdPower = Math.Clamp(this.currentLdPower, option.AutoLdPowerMin, option.AutoLdPowerMax);
+            this.currentLdPower = Math.Min(Math.Max(this.currentLdPower, option.AutoLdPowerMin), option.AutoLdPowerMax);
         }
 
         /// <summary>

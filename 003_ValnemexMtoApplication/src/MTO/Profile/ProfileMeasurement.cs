@@ -5,9 +5,7 @@ using System.Threading.Tasks;
 using ProCo5.ProCo.Common;
 using Valnemex.API.Beams;
 using Valnemex.MtoApplication.MTO.Common;
-using Valnemex.MtoApplication.MTO.Events.MtoEventHandlers;
 using Valnemex.MtoApplication.MTO.MtoEventArgs;
-using Valnemex.MtoApplication.MTO.Struct;
 using Valnemex.MtoApplication.Options;
 using Valnemex.Platform.Mathematics;
 using Valnemex.Platform.Types;
@@ -54,7 +52,7 @@ public class ProfileMeasurement : MeasurementBase
     /// </summary>
     protected internal override string StubImageFilePath
     {
-        get => "C:\\_Projects\\ProCo-V\\FS2-22\\TestImages\\Profile_Image_{0:000}.bmp";
+        get => System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestImages", "Profile_Image_{0:000}.bmp");
     }
 
     /// <summary>
@@ -320,12 +318,13 @@ public class ProfileMeasurement : MeasurementBase
         {
             // The array is allocated with empty slots. Callers fill every index before reading it.
             this.calculationResults = new CalculationResult[resultLength];
+            base.CalculationResults = calculationResults;
         }
 
         /// <summary>
         /// 計算結果
         /// </summary>
-        public override CalculationResult[] CalculationResults
+        public new CalculationResult[] CalculationResults
         {
             get => calculationResults;
         }

@@ -5,7 +5,6 @@ using Valnemex.MtoApplication.MTO.Angle;
 using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.Options.Common;
-using Valnemex.MtoApplication.Utility;
 using Valnemex.Platform.Backup;
 using Valnemex.Platform.Mathematics;
 using Valnemex.Platform.Types;
@@ -13,7 +12,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
-using static Valnemex.MtoApplication.MTO.Common.ApplicationDictionary;
 
 namespace Valnemex.MtoApplication.Options.Angle
 {

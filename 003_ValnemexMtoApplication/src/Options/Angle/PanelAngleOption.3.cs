@@ -1,7 +1,5 @@
 using Valnemex.MtoApplication.MTO.Common.Attributes;
-using Valnemex.MtoApplication.Options.AngleOption;
 using Valnemex.MtoApplication.Options.Common;
-using Valnemex.MtoApplication.StageTable;
 
 namespace Valnemex.MtoApplication.Options.Angle
 {

@@ -1,8 +1,6 @@
 using Valnemex.API.Library.Optics;
-using Valnemex.Platform.Mathematics.Angle;
 using System;
 using System.Windows.Forms;
-using static Valnemex.API.Library.Optics.OpticsUtility;
 
 namespace Valnemex.MtoApplication.Options.Angle
 {

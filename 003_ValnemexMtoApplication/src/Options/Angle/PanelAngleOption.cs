@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Runtime.Versioning;
 using Valnemex.MtoApplication.MTO;
 using Valnemex.MtoApplication.MTO.Common;
-using Valnemex.MtoApplication.MTO.Forms;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.MTO.UserControls;
 using Valnemex.MtoApplication.Options.Common;

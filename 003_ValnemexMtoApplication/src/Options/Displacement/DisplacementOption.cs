@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.Threading;
 using Valnemex.API.Library.Autocollimator;
 using Valnemex.API.Library.Device;
-using Valnemex.HMI.Beams;
 using Valnemex.MtoApplication.Authentication.DeviceInformations;
 using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;

@@ -1,5 +1,3 @@
-using Valnemex.MtoApplication.Results;
-using Valnemex.MtoApplication.Services;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

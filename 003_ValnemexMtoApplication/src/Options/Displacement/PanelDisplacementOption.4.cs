@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Valnemex.MtoApplication.Options.Camera;
 using Valnemex.MtoApplication.Options.Common;
 
 namespace Valnemex.MtoApplication.Options.Displacement;

@@ -3,12 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Valnemex.API.Library.Optics;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
-using Valnemex.MtoApplication.ImageProcessing;
-using Valnemex.MtoApplication.ImageProcessing.Extensions;
 using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.Options.Common;
-using Valnemex.MtoApplication.Options.Serializers;
-using Valnemex.MtoApplication.Options.ValueHolders;
 using Valnemex.Platform.Mathematics;
 
 namespace Valnemex.MtoApplication.Options.Displacement

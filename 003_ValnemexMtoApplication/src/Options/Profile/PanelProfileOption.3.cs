@@ -1,9 +1,4 @@
-using Valnemex.API.Library.Autocollimator.Calibration;
-using Valnemex.MtoApplication.Calibration.CrossSectionCalibration;
-using Valnemex.MtoApplication.Options.Calibrations;
 using Valnemex.MtoApplication.Options.Common;
-using Valnemex.MtoApplication.Options.Multi;
-using Valnemex.MtoApplication.Setting;
 using System.ComponentModel;
 
 namespace Valnemex.MtoApplication.Options.Profile

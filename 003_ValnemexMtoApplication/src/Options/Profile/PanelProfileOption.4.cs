@@ -3,7 +3,6 @@ using Valnemex.Platform.Types;
 
 using Type = System.Type;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;
-using Option = Valnemex.MtoApplication.MTO.Spot;
 using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.Authentication.DeviceInformations;
 using Valnemex.MtoApplication.Options.Common;

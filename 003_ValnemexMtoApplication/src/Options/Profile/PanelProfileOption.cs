@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Valnemex.MtoApplication.MTO;
-using Valnemex.MtoApplication.MTO.Measurements;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.Options.Common;
 

@@ -1,0 +1,10 @@
+namespace Valnemex.MtoApplication.Options;
+
+/// <summary>
+/// リモートコマンドの通信方式
+/// </summary>
+public enum CommunicationInterface
+{
+    TCP_IP,
+    COM,
+}

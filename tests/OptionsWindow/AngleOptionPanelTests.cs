@@ -1,0 +1,221 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Valnemex.API.Library.Device;
+using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
+using Valnemex.MtoApplication.MTO;
+using Valnemex.MtoApplication.MTO.Angle;
+using Valnemex.MtoApplication.MTO.Common;
+using Valnemex.MtoApplication.MTO.ProductSpecifications;
+using Valnemex.MtoApplication.Options;
+using Valnemex.MtoApplication.Options.Angle;
+using Valnemex.Platform.Types;
+using Xunit;
+
+namespace Valnemex.MtoApplication.Tests.OptionsWindow;
+
+/// <summary>
+/// The angle panel of the options window of a LAC3D sensor (H720, which has LD1), as its measurement window creates
+/// it, with the options of a product serial of its own (its folder is deleted after each test). An H720 changes the
+/// limit table that all options share, so these run in the collection of the option tests.
+/// </summary>
+[Collection("Options")]
+public class AngleOptionPanelTests : IDisposable
+{
+    private const string typeName = "H720CL-13505R2-10-100A";
+
+    private readonly string serial = "AP-" + Guid.NewGuid().ToString("N").Substring(0, 12);
+    private readonly List<Form> forms = new List<Form>();
+    private readonly Dictionary<CameraType, LatestResult> latestResults = new Dictionary<CameraType, LatestResult>
+    {
+        [CameraType.Angle] = new LatestResult(),
+        [CameraType.Displacement] = new LatestResult(),
+    };
+    private readonly OptionsManager manager;
+    private readonly PanelAngleOption panel;
+
+    public AngleOptionPanelTests()
+    {
+        // As FormMeasurementBase does for the product before it opens anything
+        InternalLightSource.Initialize(ProductType.H720);
+        var auth = TestAuthFiles.Create(SensorType.LAC3D, typeName, this.serial, new Size(320, 240), CameraType.Angle, CameraType.Displacement);
+        this.manager = new OptionsManager(this.serial, null, auth, new OptionCode(typeName));
+        var form = new FormOptions(this.manager, this.latestResults, SensorType.LAC3D, this.serial, ProductType.H720);
+        this.forms.Add(form);
+        form.Show();
+        Application.DoEvents();
+        this.panel = form.Controls.Find("tabPageAngle", true).Single().Controls.OfType<PanelAngleOption>().Single();
+    }
+
+    public void Dispose()
+    {
+        foreach (var form in this.forms)
+            form.Dispose();
+        var folder = Path.Combine(MtoApplicationUtilities.MtoApplicationDirectory, this.serial);
+        if (Directory.Exists(folder))
+            Directory.Delete(folder, true);
+    }
+
+    private AngleOption option => this.manager.AngleOption;
+
+    private T find<T>(string name) where T : Control => (T)this.panel.Controls.Find(name, true).Single();
+
+    /// <summary>Types the text into the box and leaves it, as a user does.</summary>
+    private static decimal type(NumericUpDown numeric, string text)
+    {
+        numeric.Text = text;
+        return numeric.Value;
+    }
+
+    /// <summary>An LD driver with the LD connected.</summary>
+    private sealed class ConnectedLdDriver : ILdDriver
+    {
+        public bool IsLdConnected => true;
+        public bool Ld1OutputEnable { get; set; }
+        public bool Ld2OutputEnable { get; set; }
+        public LdDriverTriggerMode LdDriverTriggerMode { get; set; }
+        public ushort LdDriverTriggerPeriod { get; set; }
+    }
+
+    [Fact]
+    public void PanelShowsTheOptionWithEveryComboFilled()
+    {
+        foreach (var combo in new[] { "comboRotation", "comboAngleType", "comboAngleUnit", "comboDiameterType", "comboBeamCentroid", "comboMultiSpotOrder", "comboColorType", "comboFormatType", "comboFontSizeAngle", "comboRadiusType" })
+            Assert.True(find<ComboBox>(combo).Items.Count > 1 && find<ComboBox>(combo).SelectedIndex >= 0, combo);
+        Assert.Equal((int)this.option.AngleUnit, find<ComboBox>("comboAngleUnit").SelectedIndex);
+        Assert.Equal((decimal)this.option.BeamProfilerConfig.ExposureTime, find<NumericUpDown>("numericExposureTime").Value);
+        // H720 has the displacement substitution and the trigger mode, not the working distance of the H42x.
+        Assert.True(find<GroupBox>("groupSubstitutionOfMeasuredDisplacement").Visible);
+        Assert.False(find<GroupBox>("groupWorkingDistance").Visible);
+    }
+
+    [Fact]
+    public void ValueTypedIntoThePanelIsInTheOption()
+    {
+        type(find<NumericUpDown>("numericOriginOffsetAngleX"), "0.25");
+        find<ComboBox>("comboAngleUnit").SelectedIndex = (int)AngleUnit.Milliradian;
+        type(find<NumericUpDown>("numericMovingAverage"), "12");
+
+        Assert.Equal(0.25, this.option.OriginOffsetX, 9);
+        Assert.Equal(AngleUnit.Milliradian, this.option.AngleUnit);
+        Assert.Equal(12, this.option.MovingAverageNumber);
+    }
+
+    [Fact]
+    public void OutOfRangeValueIsHeldToItsLimit()
+    {
+        var exposure = find<NumericUpDown>("numericExposureTime");
+        Assert.Equal((decimal)this.option.ExposureTimeRange.Maximum, type(exposure, "99999"));
+        Assert.Equal(this.option.ExposureTimeRange.Maximum, this.option.BeamProfilerConfig.ExposureTime);
+
+        // An origin offset beyond its range is shown, and kept, at the nearer limit.
+        this.option.OriginOffsetX = 150;
+        Assert.Equal(this.option.OriginOffsetMaximum, this.option.OriginOffsetX);
+        Assert.Equal((decimal)this.option.OriginOffsetMaximum, find<NumericUpDown>("numericOriginOffsetAngleX").Value);
+    }
+
+    [Fact]
+    public void ZeroSetAddsTheLatestAngleToTheOriginOffset()
+    {
+        this.option.OriginOffsetX = 0.1;
+        var result = new AngleResult(new PointD(0.02, -0.01), new PointD(0.02, -0.01), 1, 1, 1, 1, 0, 0, 100, 10, Rectangle.Empty, Rectangle.Empty,
+            "-", "-", "-", "-", "-", AngleUnit.Degree, null, null, null, 100);
+        this.latestResults[CameraType.Angle].UpdateResult(new ResultBase[] { result }, 0, null);
+
+        find<Button>("buttonOriginZeroSet").PerformClick();
+
+        Assert.Equal(0.12, this.option.OriginOffsetX, 9);
+        Assert.Equal(-0.01, this.option.OriginOffsetY, 9);
+        Assert.Equal(0.12m, find<NumericUpDown>("numericOriginOffsetAngleX").Value);
+    }
+
+    [Fact]
+    public void LdCheckBoxSwitchesLd1AndIsUsableOnlyWhileTheLdIsConnected()
+    {
+        var ld = find<CheckBox>("checkBoxLdOutputEnable");
+        Assert.False(ld.Enabled);
+
+        var driver = new ConnectedLdDriver();
+        this.option.LdDriverConfig.Attach(driver);
+        Assert.True(ld.Enabled);
+
+        ld.Checked = true;
+        Assert.True(this.option.Ld1OutputEnable);
+        Assert.True(driver.Ld1OutputEnable);
+        Assert.Equal(Color.LimeGreen, ld.BackColor);
+
+        ld.Checked = false;
+        Assert.False(driver.Ld1OutputEnable);
+        Assert.NotEqual(Color.LimeGreen, ld.BackColor);
+    }
+
+    [Fact]
+    public void TuneStartsTheLdAdjustmentFromTheOptions()
+    {
+        var started = new List<TriggerLdAdjustment>();
+        this.option.ForceStartLdAdjustmentEvent += (sender, e) => started.Add(((AngleOption)sender!).TriggerLdAdjustment);
+
+        find<Button>("buttonTune").PerformClick();
+
+        Assert.Equal(new[] { TriggerLdAdjustment.Option }, started);
+    }
+
+    [Fact]
+    public void AutoLdAdjustmentLocksTuneAndHidesTheAdaptiveCalibrationAndTheOtherWayRound()
+    {
+        this.option.IsAdaptiveCalVisible = true;
+        find<CheckBox>("checkBoxAuto").Checked = true;
+        Assert.True(this.option.LdAdjustmentEnabled);
+        Assert.False(this.option.IsAdaptiveCalVisible);
+        Assert.False(find<Button>("buttonTune").Enabled);
+
+        find<CheckBox>("checkAdaptiveCalVisible").Checked = true;
+        Assert.False(this.option.LdAdjustmentEnabled);
+        Assert.True(find<Button>("buttonTune").Enabled);
+    }
+
+    [Fact]
+    public void SwitchingTheAngleTypeRescalesTheOffsetAndTheJudgement()
+    {
+        find<ComboBox>("comboAngleType").SelectedIndex = (int)AngleType.Beam;
+        this.option.OriginOffsetX = 1.0;
+        this.option.AngleJudgementValue = 0.5;
+
+        // Tilt is half the beam angle.
+        find<ComboBox>("comboAngleType").SelectedIndex = (int)AngleType.Tilt;
+
+        Assert.Equal(0.5, this.option.OriginOffsetX, 9);
+        Assert.Equal(0.25, this.option.AngleJudgementValue, 9);
+        Assert.Equal(0.5m, find<NumericUpDown>("numericOriginOffsetAngleX").Value);
+    }
+
+    [Fact]
+    public void AtAQuarterTurnTheHorizontalMirroringBoxFlipsTheImageVertically()
+    {
+        this.option.RotateAngle = RotateAngle.Rotate90;
+
+        find<CheckBox>("checkMirroringHorizontal").Checked = true;
+
+        Assert.True(this.option.FlipVertical);
+        Assert.False(this.option.FlipHorizontal);
+    }
+
+    [Fact]
+    public void JudgementBoxesEnableTheirValuesAndTheUnitShowsItsOwnRow()
+    {
+        Assert.False(find<NumericUpDown>("numericAngleJudgement").Enabled);
+        find<CheckBox>("checkAngleJudgement").Checked = true;
+        Assert.True(this.option.AngleJudgementEnabled);
+        Assert.True(find<NumericUpDown>("numericAngleJudgement").Enabled);
+        Assert.True(find<NumericUpDown>("numericMilliRadianJudgement").Enabled);
+
+        this.option.AngleUnit = AngleUnit.Milliradian;
+        var rows = find<TableLayoutPanel>("tableOriginOffset").RowStyles;
+        Assert.Equal((0f, 0f), (rows[0].Height, rows[1].Height));
+        Assert.True(rows[2].Height > 0);
+        Assert.Equal("[mrad]", find<Label>("labelUnitAngleJudgement").Text);
+    }
+}
