@@ -76,7 +76,7 @@ public sealed class CommandResponderTests : IDisposable
     public void OptionSetsAreListedAndSwitched()
     {
         this.addOptionSets();
-        Assert.Equal(@"RD,2,Standard,Narrow\s high,0", this.ask("RD,OL"));
+        Assert.Equal(@"RD,2,Standard,Narrow\s high,-1", this.ask("RD,OL"));
 
         Assert.Equal("WR", this.ask("WR,OL,1"));
         Assert.Equal(1, this.optionsManager.OptionsTable.CurrentIndex);
@@ -195,7 +195,7 @@ public sealed class CommandResponderTests : IDisposable
         Assert.Equal(("ER,3", "ER,3"), (this.ask("WR,OL,2"), this.ask("WR,OL,-1")));
         this.optionsManager.OptionChanged = true;
         Assert.Equal("ER,3", this.ask("WR,OL,1"));
-        Assert.Equal(0, this.optionsManager.OptionsTable.CurrentIndex);
+        Assert.Equal(-1, this.optionsManager.OptionsTable.CurrentIndex);
     }
 
     private static int freePort()

@@ -19,7 +19,8 @@ namespace Valnemex.MtoApplication.Tests.Measurements;
 
 /// <summary>
 /// Measurements in simulation: the simulated profiler plays images that a test writes into a temporary folder
-/// (the measurement's stub image path is the one member the subclasses below change).
+/// (the measurement's stub image path is the one member the subclasses below change; the view tests put them
+/// into the views of a measurement window).
 /// </summary>
 internal static class Simulation
 {
@@ -41,14 +42,14 @@ internal static class Simulation
         var device = Device(CameraType.Angle);
         var option = new AngleOption("T", null, device, Code);
         configure?.Invoke(option);
-        return new TestAngleMeasurement(option, device, images, sensorType);
+        return new TestAngleMeasurement(option, device, "TEST", Code, sensorType, images);
     }
 
     public static TestProfileMeasurement Profile(string images, Action<ProfileOption>? configure = null)
     {
         var option = ProfileOption();
         configure?.Invoke(option);
-        return new TestProfileMeasurement(option, Device(CameraType.Profile), images);
+        return new TestProfileMeasurement(option, Device(CameraType.Profile), "TEST", Code, images);
     }
 
     public static TestDisplacementMeasurement Displacement(string images, Action<DisplacementOption>? configure = null)
@@ -56,7 +57,7 @@ internal static class Simulation
         var device = Device(CameraType.Displacement);
         var option = new DisplacementOption("T", null, device, Code, new LdDriverConfig());
         configure?.Invoke(option);
-        return new TestDisplacementMeasurement(option, device, images);
+        return new TestDisplacementMeasurement(option, device, "P-1", "TEST", Code, SensorType.LAC3D, images);
     }
 
     /// <summary>A new folder of images, one file per frame, each with its spots (x, y, σx, σy, 8-bit peak).</summary>
@@ -153,8 +154,8 @@ internal class TestAngleMeasurement : AngleMeasurement
 {
     private readonly string images;
 
-    public TestAngleMeasurement(AngleOption option, DeviceInformation device, string images, SensorType sensorType)
-        : base(option, device, "TEST", Simulation.Code, sensorType)
+    public TestAngleMeasurement(AngleOption option, DeviceInformation device, string typeName, OptionCode code, SensorType sensorType, string images)
+        : base(option, device, typeName, code, sensorType)
     {
         this.Option = option;
         this.images = images;
@@ -169,8 +170,8 @@ internal class TestProfileMeasurement : ProfileMeasurement
 {
     private readonly string images;
 
-    public TestProfileMeasurement(ProfileOption option, DeviceInformation device, string images)
-        : base(option, device, "TEST", Simulation.Code)
+    public TestProfileMeasurement(ProfileOption option, DeviceInformation device, string typeName, OptionCode code, string images)
+        : base(option, device, typeName, code)
     {
         this.Option = option;
         this.images = images;
@@ -185,8 +186,8 @@ internal class TestDisplacementMeasurement : DisplacementMeasurement
 {
     private readonly string images;
 
-    public TestDisplacementMeasurement(DisplacementOption option, DeviceInformation device, string images)
-        : base(option, device, "P-1", "TEST", Simulation.Code, SensorType.LAC3D)
+    public TestDisplacementMeasurement(DisplacementOption option, DeviceInformation device, string serial, string typeName, OptionCode code, SensorType sensorType, string images)
+        : base(option, device, serial, typeName, code, sensorType)
     {
         this.Option = option;
         this.images = images;

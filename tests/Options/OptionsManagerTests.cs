@@ -36,6 +36,8 @@ public sealed class OptionsManagerTests : OptionsTestBase
         manager.AddOptionsTableEntry("A");
         manager.SaveTable();
         manager.SynchronizeConfigFiles();
+        manager.OptionsTable.CurrentIndex = 0;
+        Assert.True(manager.LoadConfig());
         change(manager, 1);
         manager.SaveConfig();
         manager.AddOptionsTableEntry("B");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Valnemex.API.Library.Device;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
@@ -35,7 +36,7 @@ public class AngleOptionPanelTests : IDisposable
         [CameraType.Displacement] = new LatestResult(),
     };
     private readonly OptionsManager manager;
-    private readonly PanelAngleOption panel;
+    private PanelAngleOption? panel;
 
     public AngleOptionPanelTests()
     {
@@ -43,11 +44,20 @@ public class AngleOptionPanelTests : IDisposable
         InternalLightSource.Initialize(ProductType.H720);
         var auth = TestAuthFiles.Create(SensorType.LAC3D, typeName, this.serial, new Size(320, 240), CameraType.Angle, CameraType.Displacement);
         this.manager = new OptionsManager(this.serial, null, auth, new OptionCode(typeName));
+        // At the first start the product gets one named set, as the registration window would give it.
+        this.manager.AddOptionsTableEntry("Line 1");
+        this.manager.SaveTable();
+        this.manager.SynchronizeConfigFiles();
+    }
+
+    /// <summary>The panel in the window as FormMeasurementBase creates it, shown.</summary>
+    private PanelAngleOption open()
+    {
         var form = new FormOptions(this.manager, this.latestResults, SensorType.LAC3D, this.serial, ProductType.H720);
         this.forms.Add(form);
         form.Show();
         Application.DoEvents();
-        this.panel = form.Controls.Find("tabPageAngle", true).Single().Controls.OfType<PanelAngleOption>().Single();
+        return form.Controls.Find("tabPageAngle", true).Single().Controls.OfType<PanelAngleOption>().Single();
     }
 
     public void Dispose()
@@ -61,12 +71,26 @@ public class AngleOptionPanelTests : IDisposable
 
     private AngleOption option => this.manager.AngleOption;
 
-    private T find<T>(string name) where T : Control => (T)this.panel.Controls.Find(name, true).Single();
+    private T find<T>(string name) where T : Control => (T)(this.panel ??= open()).Controls.Find(name, true).Single();
 
-    /// <summary>Types the text into the box and leaves it, as a user does.</summary>
+    /// <summary>Brings the tab pages that hold the control to the front, as a user does before using it.</summary>
+    private static T show<T>(T control) where T : Control
+    {
+        for (var child = (Control)control; child.Parent != null; child = child.Parent)
+        {
+            if (child is TabPage page && child.Parent is TabControl tabs)
+                tabs.SelectedTab = page;
+        }
+        Application.DoEvents();
+        return control;
+    }
+
+    /// <summary>Types the text into the box and leaves it, as a user does (the box takes an edit when it is left).</summary>
     private static decimal type(NumericUpDown numeric, string text)
     {
-        numeric.Text = text;
+        show(numeric).Text = text;
+        typeof(UpDownBase).GetProperty("UserEdit", BindingFlags.Instance | BindingFlags.NonPublic)!.SetValue(numeric, true);
+        typeof(NumericUpDown).GetMethod("ValidateEditText", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(numeric, null);
         return numeric.Value;
     }
 
@@ -88,7 +112,8 @@ public class AngleOptionPanelTests : IDisposable
         Assert.Equal((int)this.option.AngleUnit, find<ComboBox>("comboAngleUnit").SelectedIndex);
         Assert.Equal((decimal)this.option.BeamProfilerConfig.ExposureTime, find<NumericUpDown>("numericExposureTime").Value);
         // H720 has the displacement substitution and the trigger mode, not the working distance of the H42x.
-        Assert.True(find<GroupBox>("groupSubstitutionOfMeasuredDisplacement").Visible);
+        Assert.True(show(find<GroupBox>("groupSubstitutionOfMeasuredDisplacement")).Visible);
+        Assert.True(find<CheckBox>("checkBoxTriggerMode").Visible);
         Assert.False(find<GroupBox>("groupWorkingDistance").Visible);
     }
 
@@ -97,11 +122,11 @@ public class AngleOptionPanelTests : IDisposable
     {
         type(find<NumericUpDown>("numericOriginOffsetAngleX"), "0.25");
         find<ComboBox>("comboAngleUnit").SelectedIndex = (int)AngleUnit.Milliradian;
-        type(find<NumericUpDown>("numericMovingAverage"), "12");
+        type(find<NumericUpDown>("numericMultiSpotMaxCalculateCount"), "12");
 
         Assert.Equal(0.25, this.option.OriginOffsetX, 9);
         Assert.Equal(AngleUnit.Milliradian, this.option.AngleUnit);
-        Assert.Equal(12, this.option.MovingAverageNumber);
+        Assert.Equal(12, this.option.MultiSpotMaxCalculateCount);
     }
 
     [Fact]
@@ -125,7 +150,7 @@ public class AngleOptionPanelTests : IDisposable
             "-", "-", "-", "-", "-", AngleUnit.Degree, null, null, null, 100);
         this.latestResults[CameraType.Angle].UpdateResult(new ResultBase[] { result }, 0, null);
 
-        find<Button>("buttonOriginZeroSet").PerformClick();
+        show(find<Button>("buttonOriginZeroSet")).PerformClick();
 
         Assert.Equal(0.12, this.option.OriginOffsetX, 9);
         Assert.Equal(-0.01, this.option.OriginOffsetY, 9);
@@ -135,7 +160,7 @@ public class AngleOptionPanelTests : IDisposable
     [Fact]
     public void LdCheckBoxSwitchesLd1AndIsUsableOnlyWhileTheLdIsConnected()
     {
-        var ld = find<CheckBox>("checkBoxLdOutputEnable");
+        var ld = show(find<CheckBox>("checkBoxLdOutputEnable"));
         Assert.False(ld.Enabled);
 
         var driver = new ConnectedLdDriver();
@@ -153,14 +178,40 @@ public class AngleOptionPanelTests : IDisposable
     }
 
     [Fact]
+    public void ResultFileButtonOffersTheAngleResultFileAndTakesTheChosenPath()
+    {
+        var path = Path.Combine(Path.GetTempPath(), this.serial + ".csv");
+        var offered = string.Empty;
+        using var timer = new Timer { Interval = 100 };
+        timer.Tick += (sender, e) =>
+        {
+            var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+            if (dialog == null)
+                return;
+            timer.Stop();
+            var fileName = dialog.Controls.OfType<ComboBox>().Single(combo => combo.Text.EndsWith(".csv"));
+            offered = dialog.Text + " " + fileName.Text;
+            fileName.Text = path;
+            dialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+        };
+        timer.Start();
+
+        show(find<Button>("buttonSelectResultFilePath")).PerformClick();
+
+        Assert.StartsWith("Angle Result File AngleResult_", offered);
+        Assert.Equal(path, this.option.ResultFilePath);
+        Assert.Equal(path, find<TextBox>("textResultFilePath").Text);
+    }
+
+    [Fact]
     public void TuneStartsTheLdAdjustmentFromTheOptions()
     {
         var started = new List<TriggerLdAdjustment>();
         this.option.ForceStartLdAdjustmentEvent += (sender, e) => started.Add(((AngleOption)sender!).TriggerLdAdjustment);
 
-        find<Button>("buttonTune").PerformClick();
+        show(find<Button>("buttonTune")).PerformClick();
 
-        Assert.Equal(new[] { TriggerLdAdjustment.Option }, started);
+        Assert.Equal(TriggerLdAdjustment.Option, Assert.Single(started));
     }
 
     [Fact]
@@ -180,16 +231,19 @@ public class AngleOptionPanelTests : IDisposable
     [Fact]
     public void SwitchingTheAngleTypeRescalesTheOffsetAndTheJudgement()
     {
-        find<ComboBox>("comboAngleType").SelectedIndex = (int)AngleType.Beam;
+        var numeric = show(find<NumericUpDown>("numericOriginOffsetAngleX"));
+        this.option.AngleType = AngleType.Beam;
+        // As after a set is loaded (the values of a newly loaded set are taken as they are)
+        this.option.IsOptionTableChanged = false;
         this.option.OriginOffsetX = 1.0;
         this.option.AngleJudgementValue = 0.5;
 
         // Tilt is half the beam angle.
-        find<ComboBox>("comboAngleType").SelectedIndex = (int)AngleType.Tilt;
+        this.option.AngleType = AngleType.Tilt;
 
         Assert.Equal(0.5, this.option.OriginOffsetX, 9);
         Assert.Equal(0.25, this.option.AngleJudgementValue, 9);
-        Assert.Equal(0.5m, find<NumericUpDown>("numericOriginOffsetAngleX").Value);
+        Assert.Equal(0.5m, numeric.Value);
     }
 
     [Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Valnemex.API.Library.Device;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
@@ -36,23 +37,36 @@ public class DisplacementOptionPanelTests : IDisposable
         [CameraType.Displacement] = new LatestResult(),
     };
     private readonly OptionsManager manager;
-    private readonly FormOptions form;
-    private readonly PanelDisplacementOption panel;
+    private FormOptions? form;
 
     public DisplacementOptionPanelTests()
     {
+        // As FormMeasurementBase does for the product before it opens anything
         InternalLightSource.Initialize(ProductType.H720);
         var auth = TestAuthFiles.Create(SensorType.LAC3D, typeName, this.serial, new Size(320, 240), CameraType.Angle, CameraType.Displacement);
         this.manager = new OptionsManager(this.serial, null, auth, new OptionCode(typeName));
-        this.form = new FormOptions(this.manager, this.latestResults, SensorType.LAC3D, this.serial, ProductType.H720);
-        this.forms.Add(this.form);
-        this.form.Show();
-        Application.DoEvents();
-        this.panel = this.form.Controls.Find("tabPageDisplacement", true).Single().Controls.OfType<PanelDisplacementOption>().Single();
+        // At the first start the product gets one named set, as the registration window would give it.
+        this.manager.AddOptionsTableEntry("Line 1");
+        this.manager.SaveTable();
+        this.manager.SynchronizeConfigFiles();
     }
+
+    /// <summary>The window as FormMeasurementBase creates it, shown.</summary>
+    private FormOptions open()
+    {
+        var form = new FormOptions(this.manager, this.latestResults, SensorType.LAC3D, this.serial, ProductType.H720);
+        this.forms.Add(form);
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    private T page<T>(string tabPage) where T : Control => (this.form ??= open()).Controls.Find(tabPage, true).Single().Controls.OfType<T>().Single();
 
     public void Dispose()
     {
+        // Alternating the light sources narrows the exposure limit that all options share; give it back.
+        this.manager.DisplacementOption.LdBlinkEnable = false;
         foreach (var form in this.forms)
             form.Dispose();
         var folder = Path.Combine(MtoApplicationUtilities.MtoApplicationDirectory, this.serial);
@@ -62,12 +76,26 @@ public class DisplacementOptionPanelTests : IDisposable
 
     private DisplacementOption option => this.manager.DisplacementOption;
 
-    private T find<T>(string name) where T : Control => (T)this.panel.Controls.Find(name, true).Single();
+    private T find<T>(string name) where T : Control => (T)page<PanelDisplacementOption>("tabPageDisplacement").Controls.Find(name, true).Single();
 
-    /// <summary>Types the text into the box and leaves it, as a user does.</summary>
+    /// <summary>Brings the tab pages that hold the control to the front, as a user does before using it.</summary>
+    private static T show<T>(T control) where T : Control
+    {
+        for (var child = (Control)control; child.Parent != null; child = child.Parent)
+        {
+            if (child is TabPage page && child.Parent is TabControl tabs)
+                tabs.SelectedTab = page;
+        }
+        Application.DoEvents();
+        return control;
+    }
+
+    /// <summary>Types the text into the box and leaves it, as a user does (the box takes an edit when it is left).</summary>
     private static decimal type(NumericUpDown numeric, string text)
     {
-        numeric.Text = text;
+        show(numeric).Text = text;
+        typeof(UpDownBase).GetProperty("UserEdit", BindingFlags.Instance | BindingFlags.NonPublic)!.SetValue(numeric, true);
+        typeof(NumericUpDown).GetMethod("ValidateEditText", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(numeric, null);
         return numeric.Value;
     }
 
@@ -128,7 +156,7 @@ public class DisplacementOptionPanelTests : IDisposable
             LengthUnit.Micrometer, null, null, null, null, new PointD(0, 0), new Size(320, 240), new ushort[0]);
         this.latestResults[CameraType.Displacement].UpdateResult(new ResultBase[] { result }, 0, null);
 
-        find<Button>("buttonOriginZeroSet").PerformClick();
+        show(find<Button>("buttonOriginZeroSet")).PerformClick();
 
         Assert.Equal(0.4, this.option.OriginOffsetX, 9);
         Assert.Equal(0.4m, find<NumericUpDown>("numericOriginOffsetX").Value);
@@ -137,7 +165,7 @@ public class DisplacementOptionPanelTests : IDisposable
     [Fact]
     public void LdCheckBoxSwitchesLd2AndIsUsableOnlyWhileTheLdIsConnected()
     {
-        var ld = find<CheckBox>("checkBoxLdOutputEnable");
+        var ld = show(find<CheckBox>("checkBoxLdOutputEnable"));
         Assert.False(ld.Enabled);
 
         var driver = new ConnectedLdDriver();
@@ -155,15 +183,40 @@ public class DisplacementOptionPanelTests : IDisposable
     }
 
     [Fact]
+    public void ResultFileButtonOffersTheDisplacementResultFileAndTakesTheChosenPath()
+    {
+        var path = Path.Combine(Path.GetTempPath(), this.serial + ".csv");
+        var offered = string.Empty;
+        using var timer = new Timer { Interval = 100 };
+        timer.Tick += (sender, e) =>
+        {
+            var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+            if (dialog == null)
+                return;
+            timer.Stop();
+            var fileName = dialog.Controls.OfType<ComboBox>().Single(combo => combo.Text.EndsWith(".csv"));
+            offered = dialog.Text + " " + fileName.Text;
+            fileName.Text = path;
+            dialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+        };
+        timer.Start();
+
+        show(find<Button>("buttonSelectResultFilePath")).PerformClick();
+
+        Assert.StartsWith("Displacement Result File DisplacementResult_", offered);
+        Assert.Equal(path, this.option.ResultFilePath);
+    }
+
+    [Fact]
     public void TuneStartsTheLdAdjustmentFromTheOptionsUnlessItIsAutomatic()
     {
         var started = new List<TriggerLdAdjustment>();
         this.option.ForceStartLdAdjustmentEvent += (sender, e) => started.Add(((DisplacementOption)sender!).TriggerLdAdjustment);
 
-        find<Button>("buttonTune").PerformClick();
+        show(find<Button>("buttonTune")).PerformClick();
         find<CheckBox>("checkBoxAuto").Checked = true;
 
-        Assert.Equal(new[] { TriggerLdAdjustment.Option }, started);
+        Assert.Equal(TriggerLdAdjustment.Option, Assert.Single(started));
         Assert.True(this.option.LdAdjustmentEnabled);
         Assert.False(find<Button>("buttonTune").Enabled);
     }
@@ -187,7 +240,7 @@ public class DisplacementOptionPanelTests : IDisposable
     [Fact]
     public void AlternateAcquisitionNeedsTheTriggerModeOfBothViews()
     {
-        var angle = this.form.Controls.Find("tabPageAngle", true).Single().Controls.OfType<PanelAngleOption>().Single();
+        var angle = page<PanelAngleOption>("tabPageAngle");
         var blink = find<GroupBox>("groupBoxLdBlink");
         Assert.False(blink.Enabled);
 
@@ -196,8 +249,12 @@ public class DisplacementOptionPanelTests : IDisposable
         ((CheckBox)angle.Controls.Find("checkBoxTriggerMode", true).Single()).Checked = true;
         Assert.True(blink.Enabled);
 
+        // Alternating the sources holds the exposure within the trigger period (the limit all options share).
         find<CheckBox>("checkBoxLdBlink").Checked = true;
         Assert.True(this.option.LdBlinkEnable);
+        Assert.True(this.option.ExposureTimeRange.Maximum < this.option.LdBlinkTriggerPeriod);
+        find<CheckBox>("checkBoxLdBlink").Checked = false;
+        Assert.Equal(OptionsUtilities.ExposureTimeMaxDefault, this.option.ExposureTimeRange.Maximum);
     }
 
     [Fact]

@@ -1,14 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Valnemex.MtoApplication.Authentication.DeviceInformations;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
+using Valnemex.MtoApplication.Communications;
+using Valnemex.MtoApplication.MeasurementForms;
 using Valnemex.MtoApplication.MTO;
 using Valnemex.MtoApplication.MTO.Angle;
 using Valnemex.MtoApplication.MTO.Common;
@@ -16,7 +18,8 @@ using Valnemex.MtoApplication.MTO.Displacement;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.MTO.Profile;
 using Valnemex.MtoApplication.Options;
-using Valnemex.MtoApplication.Options.Displacement;
+using Valnemex.MtoApplication.Options.AutoSave;
+using Valnemex.MtoApplication.Tests.Measurements;
 using Xunit;
 
 namespace Valnemex.MtoApplication.Tests.Views;
@@ -27,48 +30,58 @@ public sealed class ViewsCollection
 }
 
 /// <summary>
-/// The views of one sensor behind the authentication check, in simulation: each view is created as
-/// FormMeasurementBase.CreateViewPanel creates it, shown side by side in a window, and initialized on a pool
-/// thread as the window's load does. Its camera plays the shipped images, or images that the test writes.
+/// The measurement window of one sensor behind the authentication check, in simulation, built as the boot
+/// manager builds it (FormBootManager.CreateMeasurementForm); its views are the window's. Showing it loads the
+/// views and starts the command responder (TCP/IP on a free 127.0.0.1 port). A view's camera plays the shipped
+/// images, or images that the test writes.
 /// </summary>
 internal sealed class ViewHost : IDisposable
 {
-    public static readonly Size ImageSize = new Size(320, 240);
+    private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
 
     private readonly SynchronizationContext? previousContext = SynchronizationContext.Current;
     private readonly bool previousIsStub = MtoApplicationUtilities.IsStub;
     private readonly string folder = Path.Combine(Path.GetTempPath(), "ViewTests", Guid.NewGuid().ToString("N"));
+    private readonly List<string> imageFolders = new List<string>();
 
-    public ViewHost(SensorType sensorType, string typeName, params CameraType[] cameras)
+    /// <param name="autoSave">the window's auto save option, as the boot manager keeps it per product serial</param>
+    public ViewHost(SensorType sensorType, string typeName, CameraType[] cameras, AutoSaveOption? autoSave)
     {
         MtoApplicationUtilities.IsStub = true;
         this.Serial = "V-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        this.Form = new Form { Size = new Size(660 * cameras.Length, 780), StartPosition = FormStartPosition.Manual, Location = Point.Empty };
-        // The window hands its UI context to the options, as FormMeasurementBase does.
+        // The window hands the UI context of the thread that builds it to its options.
         SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         this.Auth = TestAuthFiles.Create(sensorType, typeName, this.Serial, ImageSize, cameras);
-        this.Code = new OptionCode(typeName);
-        this.Options = new OptionsManager(this.Serial, SynchronizationContext.Current, this.Auth, this.Code);
-        this.LatestResults = cameras.ToDictionary(camera => camera, camera => new LatestResult());
+        this.AutoSave = autoSave ?? new AutoSaveOption();
+        this.Form = FormBootManager.CreateMeasurementForm(this.Auth, this.AutoSave);
+        this.Form.StartPosition = FormStartPosition.Manual;
+        this.Form.Location = System.Drawing.Point.Empty;
 
-        var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = cameras.Length, RowCount = 1 };
-        foreach (var device in this.Auth.Devices)
-        {
-            var view = this.CreateViewPanel(sensorType, device, this.Auth.WaveLength, this.Auth.ProductSerialNumber, this.Auth.TypeName);
-            view.SystemLogEvent += (sender, e) => this.Log.Add(e.LogMessage);
-            this.Views.Add(device.CameraType, view);
-            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / cameras.Length));
-            table.Controls.Add(view);
-        }
-        this.Form.Controls.Add(table);
+        this.Options = Field<OptionsManager>(this.Form, "optionsManager");
+        this.Code = Field<OptionCode>(this.Form, "optionCode");
+        this.LatestResults = Field<Dictionary<CameraType, LatestResult>>(this.Form, "LatestResults");
+        this.Views = Field<Dictionary<CameraType, PanelViewBase>>(this.Form, "panelViews");
+        // The responder listens on the loopback only, on a port that is free.
+        this.Options.CommunicationOption.CommunicationInterface = CommunicationInterface.TCP_IP;
+        this.Options.CommunicationOption.TcpIpPort = FreePort();
+        Field<CommandResponder>(this.Form, "commandResponder").ListenAddress = IPAddress.Loopback;
         Directory.CreateDirectory(this.folder);
     }
 
-    public Form Form { get; }
+    public ViewHost(SensorType sensorType, string typeName, params CameraType[] cameras)
+        : this(sensorType, typeName, cameras, null)
+    {
+    }
+
+    public static System.Drawing.Size ImageSize => Simulation.ImageSize;
+
+    public FormMeasurementBase Form { get; }
 
     public string Serial { get; }
 
     public AuthFileInformation Auth { get; }
+
+    public AutoSaveOption AutoSave { get; }
 
     public OptionCode Code { get; }
 
@@ -76,9 +89,11 @@ internal sealed class ViewHost : IDisposable
 
     public Dictionary<CameraType, LatestResult> LatestResults { get; }
 
-    public Dictionary<CameraType, PanelViewBase> Views { get; } = new Dictionary<CameraType, PanelViewBase>();
+    public Dictionary<CameraType, PanelViewBase> Views { get; }
 
-    public List<string> Log { get; } = new List<string>();
+    /// <summary>The lines of the window's system log, without their time.</summary>
+    public string[] Log => Field<TextBox>(this.Form, "textSystemLog").Lines
+        .Where(line => line.Length > 20).Select(line => line.Substring(20)).ToArray();
 
     /// <summary>The folder under which the result log of the options is written.</summary>
     public string ResultFolder => Path.Combine(this.folder, "Results");
@@ -89,56 +104,44 @@ internal sealed class ViewHost : IDisposable
 
     public PanelDisplacementView Displacement => (PanelDisplacementView)this.Views[CameraType.Displacement];
 
-    /// <summary>As FormMeasurementBase.CreateViewPanel.</summary>
-    private PanelViewBase CreateViewPanel(SensorType sensorType, DeviceInformation device, ushort waveLength, string productSerialNumber, string typeName)
+    /// <summary>A field of the window (or of one of its bases) by name.</summary>
+    public static T Field<T>(object owner, string name)
     {
-        PanelViewBase panel = device.CameraType switch
+        for (var type = owner.GetType(); type != null; type = type.BaseType)
         {
-            CameraType.Profile => new PanelProfileView(this.Options.ProfileOption, sensorType, device, waveLength, productSerialNumber, typeName, this.LatestResults[CameraType.Profile], this.Code),
-            CameraType.Angle => new PanelAngleView(this.Options.AngleOption, sensorType, device, waveLength, productSerialNumber, typeName, this.LatestResults[CameraType.Angle], this.Code),
-            CameraType.Displacement => new PanelDisplacementView(this.Options.DisplacementOption, sensorType, device, waveLength, productSerialNumber, typeName, this.LatestResults[CameraType.Displacement], this.Code),
-            _ => throw new ArgumentException("Invalid camera type."),
-        };
-        panel.Dock = DockStyle.Fill;
-        return panel;
+            var field = type.GetField(name, Hidden);
+            if (field != null)
+            {
+                return (T)field.GetValue(owner)!;
+            }
+        }
+        throw new ArgumentException(name);
     }
 
     /// <summary>
     /// The camera of the view plays the images the test writes (one per frame, each with its spots) instead
-    /// of the shipped ones: its simulated measurement is swapped before the view is initialized.
+    /// of the shipped ones: its simulated measurement is swapped before the window loads the view.
     /// </summary>
     public void PlayImages(CameraType camera, params (double X, double Y, double SigmaX, double SigmaY, byte Peak)[][] frames)
     {
-        var images = Path.Combine(this.folder, camera.ToString());
-        for (var i = 0; i < frames.Length; i++)
-        {
-            SpotImages.Write(Path.Combine(images, $"Frame_{i + 1:000}.bmp"), ImageSize.Width, ImageSize.Height, frames[i]);
-        }
-        var pattern = Path.Combine(images, "Frame_{0:000}.bmp");
+        var pattern = Simulation.Images(frames);
+        this.imageFolders.Add(Path.GetDirectoryName(pattern)!);
         var view = this.Views[camera];
         var device = this.Auth.Devices.Single(d => d.CameraType == camera);
         (string field, MeasurementBase measurement) = camera switch
         {
-            CameraType.Angle => ("angleMeasurement", (MeasurementBase)new ImageAngleMeasurement(this.Options.AngleOption, device, this.Auth.TypeName, this.Code, this.Auth.SensorType, pattern)),
-            CameraType.Profile => ("profileMeasurement", new ImageProfileMeasurement(this.Options.ProfileOption, device, this.Auth.TypeName, this.Code, pattern)),
-            _ => ("displacementMeasurement", new ImageDisplacementMeasurement(this.Options.DisplacementOption, device, this.Serial, this.Auth.TypeName, this.Code, this.Auth.SensorType, pattern)),
+            CameraType.Angle => ("angleMeasurement", (MeasurementBase)new TestAngleMeasurement(this.Options.AngleOption, device, this.Auth.TypeName, this.Code, this.Auth.SensorType, pattern)),
+            CameraType.Profile => ("profileMeasurement", new TestProfileMeasurement(this.Options.ProfileOption, device, this.Auth.TypeName, this.Code, pattern)),
+            _ => ("displacementMeasurement", new TestDisplacementMeasurement(this.Options.DisplacementOption, device, this.Serial, this.Auth.TypeName, this.Code, this.Auth.SensorType, pattern)),
         };
-        view.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic)!.SetValue(view, measurement);
+        view.GetType().GetField(field, Hidden)!.SetValue(view, measurement);
     }
 
-    /// <summary>Shows the window and initializes every view on a pool thread, as the window's load does.</summary>
+    /// <summary>Shows the window and runs it until its load (the views, then the responder) is done.</summary>
     public void Start()
     {
         this.Form.Show();
-        var load = Task.Run(() =>
-        {
-            foreach (IMeasurementView view in this.Views.Values)
-            {
-                view.Initialize();
-            }
-        });
-        Assert.True(this.PumpUntil(() => load.IsCompleted, 10000), "The views did not initialize.");
-        load.Wait();
+        Assert.True(this.PumpUntil(() => this.Log.Any(line => line.Contains("TCP/IP communication")), 15000), "The window did not load: " + string.Join(" | ", this.Log));
     }
 
     /// <summary>Runs the window until the condition holds; false when it did not within the time.</summary>
@@ -161,8 +164,7 @@ internal sealed class ViewHost : IDisposable
     public void Pump(int milliseconds) => this.PumpUntil(() => false, milliseconds);
 
     /// <summary>The number of frames the view has shown.</summary>
-    public static int FrameCount(PanelViewBase view) =>
-        ((FrameCounter)typeof(PanelViewBase).GetField("frameCounter", BindingFlags.Instance | BindingFlags.NonPublic)!.GetValue(view)!).Total;
+    public static int FrameCount(PanelViewBase view) => Field<FrameCounter>(view, "frameCounter").Total;
 
     /// <summary>Runs the window until the view has shown <paramref name="frames"/> more frames.</summary>
     public void WaitFrames(PanelViewBase view, int frames = 2)
@@ -174,78 +176,48 @@ internal sealed class ViewHost : IDisposable
     }
 
     /// <summary>A control of the view (or of its base) by name.</summary>
-    public static T Control<T>(PanelViewBase view, string name) where T : Control
-    {
-        for (var type = view.GetType(); type != null; type = type.BaseType)
-        {
-            var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
-            if (field != null)
-            {
-                return (T)field.GetValue(view)!;
-            }
-        }
-        throw new ArgumentException(name);
-    }
+    public static T Control<T>(PanelViewBase view, string name) where T : Control => Field<T>(view, name);
 
     public static string Text(PanelViewBase view, string label) => Control<Control>(view, label).Text;
 
     public static double Number(PanelViewBase view, string label) => double.Parse(Text(view, label), System.Globalization.CultureInfo.CurrentCulture);
 
+    /// <summary>A port on 127.0.0.1 that nothing listens on.</summary>
+    public static int FreePort()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
+    }
+
+    /// <summary>Closes the window as its user does (options unsaved or not, without the question).</summary>
+    public void Close()
+    {
+        if (!this.Form.IsDisposed)
+        {
+            this.Options.OptionChanged = false;
+            this.Form.Close();
+            this.Pump(200);
+        }
+    }
+
     public void Dispose()
     {
-        foreach (IMeasurementView view in this.Views.Values)
+        this.Close();
+        this.Form.Dispose();
+        SynchronizationContext.SetSynchronizationContext(this.previousContext);
+        MtoApplicationUtilities.IsStub = this.previousIsStub;
+        foreach (var directory in this.imageFolders.Append(this.folder).Append(Path.Combine(MtoApplicationUtilities.MtoApplicationDirectory, this.Serial)))
         {
             try
             {
-                view.Terminate();
+                Directory.Delete(directory, true);
             }
-            catch (InvalidOperationException)
+            catch (IOException)
             {
-                // never initialized
             }
-        }
-        this.Form.Close();
-        this.Form.Dispose();
-        this.Pump(200);
-        SynchronizationContext.SetSynchronizationContext(this.previousContext);
-        MtoApplicationUtilities.IsStub = this.previousIsStub;
-        try
-        {
-            Directory.Delete(this.folder, true);
-            Directory.Delete(Path.Combine(MtoApplicationUtilities.MtoApplicationDirectory, this.Serial), true);
-        }
-        catch (IOException)
-        {
         }
     }
-}
-
-internal sealed class ImageAngleMeasurement : AngleMeasurement
-{
-    private readonly string images;
-
-    public ImageAngleMeasurement(AngleOption option, DeviceInformation device, string typeName, OptionCode code, SensorType sensorType, string images)
-        : base(option, device, typeName, code, sensorType) => this.images = images;
-
-    protected internal override string StubImageFilePath => this.images;
-}
-
-internal sealed class ImageProfileMeasurement : ProfileMeasurement
-{
-    private readonly string images;
-
-    public ImageProfileMeasurement(ProfileOption option, DeviceInformation device, string typeName, OptionCode code, string images)
-        : base(option, device, typeName, code) => this.images = images;
-
-    protected internal override string StubImageFilePath => this.images;
-}
-
-internal sealed class ImageDisplacementMeasurement : DisplacementMeasurement
-{
-    private readonly string images;
-
-    public ImageDisplacementMeasurement(DisplacementOption option, DeviceInformation device, string serial, string typeName, OptionCode code, SensorType sensorType, string images)
-        : base(option, device, serial, typeName, code, sensorType) => this.images = images;
-
-    protected internal override string StubImageFilePath => this.images;
 }

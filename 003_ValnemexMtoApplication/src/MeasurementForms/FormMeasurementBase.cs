@@ -387,6 +387,8 @@ namespace Valnemex.MtoApplication.MeasurementForms
                 Dock = DockStyle.Fill,
                 Margin = new Padding(0),
             };
+            // One row as high as the table: an auto-sized row would grow to the views' designer height.
+            tableViews.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             foreach (var cameraType in cameraTypes)
             {
                 var device = this.AuthFileInformation.Devices.First(authFileDevice => authFileDevice.CameraType == cameraType);

@@ -18,7 +18,7 @@ public class OptionsTable : INotifyPropertyChanged
     private string appId;
     private string configDirectory;
     private SynchronizationContext? synchronizationContext;
-    private int currentIndex;
+    private int currentIndex = -1;
 
     /// <summary>
     /// コンストラクタ。
@@ -44,7 +44,7 @@ public class OptionsTable : INotifyPropertyChanged
     public BindingList<OptionsEntry> Options { get; private set; }
 
     /// <summary>
-    /// 現在の設定のインデックス。変わると PropertyChanged が発生します。
+    /// 現在の設定のインデックス。-1 は名前のない既定の設定です。変わると PropertyChanged が発生します。
     /// </summary>
     [DataMember]
     public int CurrentIndex
@@ -69,10 +69,10 @@ public class OptionsTable : INotifyPropertyChanged
     public int LatestFileNumber { get; set; }
 
     /// <summary>
-    /// 現在の設定のエントリ。一覧が空なら名前のない既定のエントリです。
+    /// 現在の設定のエントリ。一覧が空か、名前のある設定を選んでいなければ名前のない既定のエントリです。
     /// </summary>
     public OptionsEntry CurrentConfig
-        => this.Options.Count == 0 ? new OptionsEntry(string.Empty, configFileName(0)) : this.Options[this.CurrentIndex];
+        => this.Options.Count == 0 || this.CurrentIndex < 0 ? new OptionsEntry(string.Empty, configFileName(0)) : this.Options[this.CurrentIndex];
 
     /// <summary>
     /// 新しい番号の動作設定ファイルでエントリを追加します。ファイルは <see cref="SynchronizeConfigFiles"/> で作られます。

@@ -312,7 +312,7 @@ namespace Valnemex.MtoApplication.Options.Displacement
                     : (double)e.Value;
                 // The converted value is capped at the control's Maximum so that assigning it to
                 // the NumericUpDown cannot exceed the range set for the current unit.
-                e.Value = Math.Min(value, (double)numeric.Maximum);
+                e.Value = (decimal)Math.Min(value, (double)numeric.Maximum);
             };
         }
         /// <summary>
