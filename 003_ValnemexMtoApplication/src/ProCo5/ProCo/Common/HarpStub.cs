@@ -158,7 +158,7 @@ namespace ProCo5.ProCo.Common
         public bool FlipHorizontal { get; set; }
         public bool FlipVertical { get; set; }
         public double FrameRate { get; set; }
-        public Limit<double> FrameRateRange { get { return new Limit<double>(double.MaxValue, 0); } }
+        public Limit<double> FrameRateRange { get { return MtoApplicationUtilities.FrameRateRange; } }
         public double Gain { get; set; }
         public Limit<double> GainRange { get { return new Limit<double>(double.MaxValue, 0); } }
         public int ImageHeight { get; set; }
