@@ -20,6 +20,7 @@ using Valnemex.MtoApplication.MTO.Profile;
 using Valnemex.MtoApplication.Options;
 using Valnemex.MtoApplication.Options.AutoSave;
 using Valnemex.MtoApplication.Tests.Measurements;
+using Valnemex.Platform.Types;
 using Xunit;
 
 namespace Valnemex.MtoApplication.Tests.Views;
@@ -40,20 +41,37 @@ internal sealed class ViewHost : IDisposable
     private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
 
     private readonly SynchronizationContext? previousContext = SynchronizationContext.Current;
+    private readonly bool previousAutoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+    private readonly UiContext context;
     private readonly bool previousIsStub = MtoApplicationUtilities.IsStub;
     private readonly string folder = Path.Combine(Path.GetTempPath(), "ViewTests", Guid.NewGuid().ToString("N"));
     private readonly List<string> imageFolders = new List<string>();
+    /// <summary>The limit table that all options share, as it was: an H720's options narrow it for every later window.</summary>
+    private readonly List<(string Key, Limit<double> Limit, double Minimum, double Maximum)> limits =
+        OptionsUtilities.LimitKeyValuePairs.Select(pair => (pair.Key, pair.Value, pair.Value.Minimum, pair.Value.Maximum)).ToList();
 
     /// <param name="autoSave">the window's auto save option, as the boot manager keeps it per product serial</param>
     public ViewHost(SensorType sensorType, string typeName, CameraType[] cameras, AutoSaveOption? autoSave)
     {
         MtoApplicationUtilities.IsStub = true;
         this.Serial = "V-" + Guid.NewGuid().ToString("N").Substring(0, 8);
-        // The window hands the UI context of the thread that builds it to its options.
-        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        // The window hands the UI context of the thread that builds it to its options; its controls must not
+        // replace it by Mono's.
+        WindowsFormsSynchronizationContext.AutoInstall = false;
+        this.context = new UiContext();
+        SynchronizationContext.SetSynchronizationContext(this.context);
         this.Auth = TestAuthFiles.Create(sensorType, typeName, this.Serial, ImageSize, cameras);
         this.AutoSave = autoSave ?? new AutoSaveOption();
-        this.Form = FormBootManager.CreateMeasurementForm(this.Auth, this.AutoSave);
+        try
+        {
+            this.Form = FormBootManager.CreateMeasurementForm(this.Auth, this.AutoSave);
+        }
+        catch
+        {
+            // what the window changed does not pass on to the next test
+            this.restore();
+            throw;
+        }
         this.Form.StartPosition = FormStartPosition.Manual;
         this.Form.Location = System.Drawing.Point.Empty;
 
@@ -207,8 +225,24 @@ internal sealed class ViewHost : IDisposable
     {
         this.Close();
         this.Form.Dispose();
+        // The window's Dispose leaves its Options window (it disposes only with a components container it never
+        // makes), which would stay among the open forms.
+        Field<FormOptions>(this.Form, "formOptions").Dispose();
+        this.restore();
+    }
+
+    /// <summary>Puts back what the host and the window change for the process, and deletes the test's files.</summary>
+    private void restore()
+    {
         SynchronizationContext.SetSynchronizationContext(this.previousContext);
+        WindowsFormsSynchronizationContext.AutoInstall = this.previousAutoInstall;
+        this.context.Dispose();
         MtoApplicationUtilities.IsStub = this.previousIsStub;
+        foreach (var (key, limit, minimum, maximum) in this.limits)
+        {
+            (limit.Minimum, limit.Maximum) = (minimum, maximum);
+            OptionsUtilities.LimitKeyValuePairs[key] = limit;
+        }
         foreach (var directory in this.imageFolders.Append(this.folder).Append(Path.Combine(MtoApplicationUtilities.MtoApplicationDirectory, this.Serial)))
         {
             try
@@ -219,5 +253,28 @@ internal sealed class ViewHost : IDisposable
             {
             }
         }
+    }
+
+    /// <summary>
+    /// The UI context of the host's thread, as .NET's WindowsFormsSynchronizationContext is: Mono's marshals to
+    /// the one thread that first made one in the process (a static control), in a test run some other test's.
+    /// </summary>
+    private sealed class UiContext : SynchronizationContext, IDisposable
+    {
+        private readonly Control control = new Control();
+
+        public UiContext() => this.control.CreateControl();
+
+        public override void Send(SendOrPostCallback d, object? state)
+        {
+            if (this.control.InvokeRequired)
+                this.control.Invoke(d, state);
+            else
+                d(state);
+        }
+
+        public override void Post(SendOrPostCallback d, object? state) => this.control.BeginInvoke(d, state);
+
+        public void Dispose() => this.control.Dispose();
     }
 }

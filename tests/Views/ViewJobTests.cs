@@ -18,7 +18,7 @@ public class ViewJobTests
 {
     public const string Lac = "H420CL-135R2-10-100A";
     public const string ProCo = "H650VL-13503B1-10-1000D";
-    public const string Lac3d = "H720CN-13550FC-30-050B";
+    public const string Lac3d = "H720CN-13550FC-30-100B";
 
     /// <summary>One spot right of and above the image centre (160, 120): 40 pixels on each axis.</summary>
     public static readonly (double X, double Y, double SigmaX, double SigmaY, byte Peak)[] Spot = { (200, 80, 6, 4, 200) };
