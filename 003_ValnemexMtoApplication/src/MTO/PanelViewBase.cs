@@ -1674,31 +1674,9 @@ namespace Valnemex.MtoApplication.MTO
         private PointD toImagePoint(PointD canvasPoint)
         {
             double center = this.canvasSide / 2d;
-            double u = canvasPoint.X - center;
-            double v = canvasPoint.Y - center;
-            double x;
-            double y;
-            // 表示は時計回りに回している。
-            switch (this.RotateAngleOption)
-            {
-                case RotateAngle.Rotate90:
-                    x = v;
-                    y = -u;
-                    break;
-                case RotateAngle.Rotate180:
-                    x = -u;
-                    y = -v;
-                    break;
-                case RotateAngle.Rotate270:
-                    x = -v;
-                    y = u;
-                    break;
-                default:
-                    x = u;
-                    y = v;
-                    break;
-            }
-            return new PointD(x + this.viewImageCenter.X, y + this.viewImageCenter.Y);
+            // 表示は時計回りに回しているので、同じ角度の回転で画像の向きに戻る。
+            var point = MtoApplicationUtilities.RotateCoordinate(new PointD(canvasPoint.X - center, canvasPoint.Y - center), this.RotateAngleOption);
+            return new PointD(point.X + this.viewImageCenter.X, point.Y + this.viewImageCenter.Y);
         }
 
         /// <summary>
