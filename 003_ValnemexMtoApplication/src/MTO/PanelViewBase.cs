@@ -196,6 +196,7 @@ namespace Valnemex.MtoApplication.MTO
             this.frameCounter = new FrameCounter();
             this.frameCounter.FrameRateChanged += this.FrameCounter_FrameRateChanged;
             this.initializeSpotNumberFormat();
+            NotifiedBindingReader.Attach(this);
         }
 
         /// <summary>

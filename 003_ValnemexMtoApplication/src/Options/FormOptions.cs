@@ -3,6 +3,7 @@ using System.Runtime.Versioning;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Attributes;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
 using Valnemex.MtoApplication.MTO;
+using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.Options.Angle;
 using Valnemex.MtoApplication.Options.Displacement;
@@ -88,6 +89,7 @@ public class FormOptions : Form
 
         // バインディング初期化
         initializeBindings();
+        NotifiedBindingReader.Attach(this);
     }
 
     private void FormOptions_Load(object sender, EventArgs e)

@@ -37,9 +37,13 @@ namespace Valnemex.MtoApplication.Options.Common
         #region データバインドの動作 (.NET Framework と同じにする)
 
         /// <summary>
-        /// 変更を通知するバインド元。通知でそのプロパティにバインドしたコントロールを読み直す。
+        /// .NET Framework のバインドは INotifyPropertyChanged でコントロールを更新するが、Mono は更新しないため、
+        /// 通知のあったプロパティのバインドを読み直す (<see cref="NotifiedBindingReader"/>)。
         /// </summary>
-        private readonly System.Collections.Generic.HashSet<INotifyPropertyChanged> notifyingDataSources = new System.Collections.Generic.HashSet<INotifyPropertyChanged>();
+        public PanelMeasurementOptionBase()
+        {
+            NotifiedBindingReader.Attach(this);
+        }
 
         /// <summary>
         /// .NET Framework はコントロールが作成されてからバインドした値を設定するので、サブクラスはバインドを追加した後に
@@ -80,49 +84,6 @@ namespace Valnemex.MtoApplication.Options.Common
             }
             control.ControlAdded += (sender, e) => watchListControls(e.Control);
             foreach (Control child in control.Controls) watchListControls(child);
-        }
-
-        /// <summary>
-        /// 作成時にバインド元の変更通知を受ける。.NET Framework のバインドは INotifyPropertyChanged で
-        /// コントロールを更新するが、Mono は更新しないため、通知のあったプロパティのバインドを読み直す。
-        /// </summary>
-        protected override void OnCreateControl()
-        {
-            foreach (var dataSource in getControls<Control>(this).SelectMany(control => control.DataBindings.Cast<Binding>())
-                         .Select(binding => binding.DataSource).OfType<INotifyPropertyChanged>().Distinct())
-            {
-                if (notifyingDataSources.Add(dataSource)) dataSource.PropertyChanged += dataSource_PropertyChanged;
-            }
-            base.OnCreateControl();
-        }
-
-        private void dataSource_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            if (IsDisposed) return;
-            if (InvokeRequired)
-            {
-                Invoke((MethodInvoker)(() => dataSource_PropertyChanged(sender, e)));
-                return;
-            }
-
-            foreach (var binding in getControls<Control>(this).SelectMany(control => control.DataBindings.Cast<Binding>()).ToList())
-            {
-                if (binding.IsBinding && binding.DataSource == sender
-                    && (string.IsNullOrEmpty(e.PropertyName) || binding.BindingMemberInfo.BindingField == e.PropertyName))
-                {
-                    binding.ReadValue();
-                }
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                foreach (var dataSource in notifyingDataSources) dataSource.PropertyChanged -= dataSource_PropertyChanged;
-                notifyingDataSources.Clear();
-            }
-            base.Dispose(disposing);
         }
 
         #endregion
