@@ -344,6 +344,12 @@ public class FormBootManager : Form
     /// <returns>true:全てのカメラが認証された false:認証されなかった</returns>
     private static bool authenticate(AuthFileInformation authFile, out string reason)
     {
+        if (authFile.Devices.Count == 0)
+        {
+            reason = "The authentication file holds no camera.";
+            return false;
+        }
+
         var publicKey = Properties.Resources.PublicKey;
         if (publicKey == null)
         {
@@ -354,10 +360,10 @@ public class FormBootManager : Form
         using (var rsa = new RSACryption())
         {
             rsa.LoadKey(KeyType.Public, publicKey);
-            var connectedDevices = MtoApplicationUtilities.EnumerateDevice();
+            var connectedDevices = MtoApplicationUtilities.EnumerateDevice().ToList();
             foreach (var device in authFile.Devices)
             {
-                // 署名がシリアル番号に一致するカメラを探す
+                // 署名がシリアル番号に一致するカメラを探す。一台のカメラが答えるのは一つのカメラ情報だけ
                 var sensor = connectedDevices.FirstOrDefault(component => rsa.Verify(component.SerialNumber, device.Camera.Hash));
                 if (sensor == null)
                 {
@@ -365,6 +371,7 @@ public class FormBootManager : Form
                     return false;
                 }
 
+                connectedDevices.Remove(sensor);
                 device.Camera.SerialNumber = sensor.SerialNumber;
             }
         }

@@ -3,14 +3,17 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Valnemex.API.Beams;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
+using Valnemex.MtoApplication.Communications.Commands;
 using Valnemex.MtoApplication.MTO;
 using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.MTO.Profile;
 using Valnemex.MtoApplication.Options;
+using Valnemex.MtoApplication.Options.Angle;
 using Valnemex.MtoApplication.Options.Profile;
 using Valnemex.Platform.Types;
 using Xunit;
@@ -311,6 +314,25 @@ public class OptionsWindowTests : IDisposable
         Assert.Equal(new object[] { "1/e²", "D86" }, combo.Items.Cast<object>());
         Assert.Equal(0, combo.SelectedIndex);
         Assert.Equal("1/e² X", find<CheckBox>(profile(form), "checkVisibleD4SigmaX").Text);
+    }
+
+    [Fact]
+    public void AliasChoicesAreListedOnceAndTheRemoteReadCountsTheSamePositions()
+    {
+        var manager = createManager();
+        var form = open(manager);
+        var diameter = find<ComboBox>(profile(form), "comboDiameterType");
+        var angleType = find<ComboBox>(find<PanelAngleOption>(form, "PanelAngleOption"), "comboAngleType");
+
+        Assert.Equal(new[] { "D4σ", "1/e²" }, diameter.Items.Cast<object>().Select(diameter.GetItemText));
+        Assert.Equal(new[] { "Tilt", "Beam", "Absolute" }, angleType.Items.Cast<object>().Select(angleType.GetItemText));
+        diameter.SelectedIndex = 1;
+        angleType.SelectedIndex = 1;
+
+        Assert.Equal((DiameterType.ReciprocalNapierSquared, AngleType.Beam), (manager.ProfileOption.DiameterType, manager.AngleOption.AngleType));
+        var reply = new StringBuilder();
+        new RD_OP(manager.ProfileOption, nameof(ProfileOption.DiameterType), reply).Execute();
+        Assert.Equal("RD,1", reply.ToString());
     }
 
     [Fact]

@@ -36,6 +36,24 @@ public class BootManagerTests : IDisposable
     private static string cell(Form form, int row, Column column) => grid(form).Rows[row].Cells[(int)column].Value?.ToString() ?? string.Empty;
 
     [Fact]
+    public void AFileWithoutCameraBlocksIsRefused()
+    {
+        // A sensor of no type has no views, and so its file no camera blocks.
+        TestAuthFiles.Write(TestAuthFiles.Create(SensorType.None, "H420CL-135R2-10-100A", "P-2002", new Size(320, 240)), this.validFile);
+        var setting = new BootManagerSetting();
+        setting.AuthorizedSensors.Add(new AuthorizedSensor { FilePath = this.validFile });
+        setting.SaveSetting();
+
+        using var form = new FormBootManager();
+        form.Show();
+        Application.DoEvents();
+
+        Assert.Equal("NG", cell(form, 0, Column.Result));
+        Assert.Contains("holds no camera", grid(form).Rows[0].Cells[(int)Column.Result].ToolTipText);
+        form.Close();
+    }
+
+    [Fact]
     public void RegisteredFilesAreListedCheckedAndKeptWithTheWindowAcrossRestarts()
     {
         TestAuthFiles.Write(TestAuthFiles.Create(SensorType.LAC, "H420CL-135R2-10-100A", "P-2001", new Size(320, 240), CameraType.Angle), this.validFile);

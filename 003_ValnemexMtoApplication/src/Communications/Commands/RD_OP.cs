@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 
@@ -30,8 +31,8 @@ namespace Valnemex.MtoApplication.Communications.Commands
 		[System.Reflection.Obfuscation(Exclude = true)]
 		private object convertToResponse(Type propertyType, object value)
 		{
-			// Booleans go out as 1 or 0, and enums as their position in declaration order, so
-			// reordering enum members changes the reply.
+			// Booleans go out as 1 or 0, and enums as their position in declaration order (an alias
+			// counts once, as the Options window lists it), so reordering enum members changes the reply.
 			if (propertyType == typeof(bool))
 			{
 				return Convert.ToInt32(value);
@@ -47,7 +48,7 @@ namespace Valnemex.MtoApplication.Communications.Commands
 		[System.Reflection.Obfuscation(Exclude = true)]
 		private int getIndex(Type propertyType, Enum enumValue)
 		{
-            return Array.IndexOf(Enum.GetValues(propertyType), enumValue);
+            return Array.IndexOf(Enum.GetValues(propertyType).Cast<Enum>().Distinct().ToArray(), enumValue);
 		}
 
 		public void Execute()

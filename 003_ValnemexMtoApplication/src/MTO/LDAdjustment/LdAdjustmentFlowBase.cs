@@ -141,8 +141,8 @@ namespace Valnemex.MtoApplication.MTO.LDAdjustment
         /// </summary>
         private protected virtual bool isAdjustmentSettingMax
         {
-            // Exact equality works because every setter in this flow clamps with Math.Min/Math.Max
-            // or Math.Clamp, so the limit is reached exactly rather than approximately.
+            // Exact equality works because every setter in this flow clamps with Math.Min/Math.Max,
+            // so the limit is reached exactly rather than approximately.
             get => option.ExposureTime.Equals(option.AutoExposureMax);
         }
 

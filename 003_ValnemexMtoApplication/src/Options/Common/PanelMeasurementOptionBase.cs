@@ -139,11 +139,11 @@ namespace Valnemex.MtoApplication.Options.Common
         }
 
         /// <summary>
-        /// コンボボックスの選択位置を列挙値にバインドする。選択肢は列挙値の値の順に並んでいること。
+        /// コンボボックスの選択位置を列挙値にバインドする。選択肢は列挙値の値の順に、別名を除いて並んでいること。
         /// </summary>
         protected Binding AddBindingSelectedIndex<T>(ComboBox comboBox, object dataSource, string dataMember) where T : struct, Enum
         {
-            var values = Enum.GetValues(typeof(T)).Cast<T>().ToArray();
+            var values = Enum.GetValues(typeof(T)).Cast<T>().Distinct().ToArray();
             var binding = new Binding(nameof(ComboBox.SelectedIndex), dataSource, dataMember, false, DataSourceUpdateMode.OnPropertyChanged);
             binding.Format += (sender, e) =>
             {

@@ -126,10 +126,10 @@ namespace Valnemex.MtoApplication.Options.Displacement
         }
 
         /// <summary>
-        /// 列挙値の選択肢 (Enum.GetValues の順。選択位置でバインドするため、別名もそのまま並べる)
+        /// 列挙値の選択肢 (Enum.GetValues の順。別名は一つとして並べ、選択位置のバインドと揃える)
         /// </summary>
         private static List<EnumInfo<T>> enumInfos<T>() where T : struct, Enum
-            => Enum.GetValues(typeof(T)).Cast<T>().Select(value => new EnumInfo<T>(value)).ToList();
+            => Enum.GetValues(typeof(T)).Cast<T>().Distinct().Select(value => new EnumInfo<T>(value)).ToList();
 
         private void PanelDisplacementOption_Load(object sender, EventArgs e)
         {

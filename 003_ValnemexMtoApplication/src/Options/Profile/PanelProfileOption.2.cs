@@ -92,7 +92,7 @@ namespace Valnemex.MtoApplication.Options.Profile
             comboLengthUnit.DataSource = Enum.GetValues(typeof(LengthUnit));
             comboMultiSpotOrder.DataSource = Enum.GetValues(typeof(ProfileOrderType));
 
-            var diameterTypes = ((DiameterType[])Enum.GetValues(typeof(DiameterType)))
+            var diameterTypes = ((DiameterType[])Enum.GetValues(typeof(DiameterType))).Distinct()
                 .Select(type => new EnumInfo<DiameterType>(type))
                 .OrderBy(info => info.Value)
                 .ToList();
