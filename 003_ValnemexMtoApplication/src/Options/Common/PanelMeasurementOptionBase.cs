@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -17,12 +18,12 @@ namespace Valnemex.MtoApplication.Options.Common
         /// <summary>
         /// 単位の表記を持つラベル。単位の変更で表記を書き換える。
         /// </summary>
-        private protected Control[] unitLabelControls = [];
+        private protected Control[] unitLabelControls = Array.Empty<Control>();
 
         /// <summary>
         /// 単位で桁数・範囲の変わる入力コントロール。<see cref="updateLimitForNumericUpDown"/> の対象外。
         /// </summary>
-        private protected NumericUpDown[] uniqueOperationUnitControls = [];
+        private protected NumericUpDown[] uniqueOperationUnitControls = Array.Empty<NumericUpDown>();
 
         /// <summary>
         /// 編集している測定オプションの名前 (Profile, Angle, Displacement)
@@ -32,7 +33,7 @@ namespace Valnemex.MtoApplication.Options.Common
         /// <summary>
         /// ビーム径判定の種類の選択肢 (コンボボックスの並び順)。先頭は直径の種類で求めた径、次が D86。
         /// </summary>
-        private static readonly BeamwidthType[] diameterComboTypes = [BeamwidthType.D4Sigma, BeamwidthType.D86];
+        private static readonly BeamwidthType[] diameterComboTypes = new[] { BeamwidthType.D4Sigma, BeamwidthType.D86 };
 
         #region データバインドの動作 (.NET Framework と同じにする)
 
@@ -272,7 +273,7 @@ namespace Valnemex.MtoApplication.Options.Common
             try
             {
                 comboBox.Items.Clear();
-                comboBox.Items.AddRange([diameterType.GetText() ?? diameterType.ToString(), "D86"]);
+                comboBox.Items.AddRange(new object[] { diameterType.GetText() ?? diameterType.ToString(), "D86" });
             }
             finally
             {
@@ -323,7 +324,7 @@ namespace Valnemex.MtoApplication.Options.Common
             return current is null ? null : TypeDescriptor.GetProperties(current)[binding.BindingMemberInfo.BindingField]?.GetValue(current);
         }
 
-        private static System.Collections.Generic.IEnumerable<T> getControls<T>(Control parent) where T : Control
+        private static IEnumerable<T> getControls<T>(Control parent) where T : Control
         {
             foreach (Control control in parent.Controls)
             {
