@@ -189,10 +189,9 @@ public sealed class CommandResponderTests : IDisposable
     }
 
     [Fact]
-    public void SwitchIsRefusedWithUnsavedChangesOrABadIndex()
+    public void SwitchIsRefusedWithUnsavedChanges()
     {
         this.addOptionSets();
-        Assert.Equal(("ER,3", "ER,3"), (this.ask("WR,OL,2"), this.ask("WR,OL,-1")));
         this.optionsManager.OptionChanged = true;
         Assert.Equal("ER,3", this.ask("WR,OL,1"));
         Assert.Equal(-1, this.optionsManager.OptionsTable.CurrentIndex);

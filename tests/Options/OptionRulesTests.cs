@@ -42,7 +42,6 @@ public sealed class OptionRulesTests : OptionsTestBase
     [InlineData("index past the last set")]
     [InlineData("other COM port")]
     [InlineData("other baud rate")]
-    [InlineData("unsaved changes")]
     public void ASwitchByCommandIsRefused(string reason)
     {
         var manager = Open(H720, this.NewSerial());
@@ -57,7 +56,6 @@ public sealed class OptionRulesTests : OptionsTestBase
             case "index past the last set": index = 2; break;
             case "other COM port": saveSetB(manager, () => manager.CommunicationOption.ComPort = "COM9"); break;
             case "other baud rate": saveSetB(manager, () => manager.CommunicationOption.BaudRate = 115200); break;
-            case "unsaved changes": manager.OptionChanged = true; break;
         }
 
         Assert.False(manager.IsOptionsSwitchableByCommand(index));

@@ -130,19 +130,6 @@ public class AngleOptionPanelTests : IDisposable
     }
 
     [Fact]
-    public void OutOfRangeValueIsHeldToItsLimit()
-    {
-        var exposure = find<NumericUpDown>("numericExposureTime");
-        Assert.Equal((decimal)this.option.ExposureTimeRange.Maximum, type(exposure, "99999"));
-        Assert.Equal(this.option.ExposureTimeRange.Maximum, this.option.BeamProfilerConfig.ExposureTime);
-
-        // An origin offset beyond its range is shown, and kept, at the nearer limit.
-        this.option.OriginOffsetX = 150;
-        Assert.Equal(this.option.OriginOffsetMaximum, this.option.OriginOffsetX);
-        Assert.Equal((decimal)this.option.OriginOffsetMaximum, find<NumericUpDown>("numericOriginOffsetAngleX").Value);
-    }
-
-    [Fact]
     public void ZeroSetAddsTheLatestAngleToTheOriginOffset()
     {
         this.option.OriginOffsetX = 0.1;

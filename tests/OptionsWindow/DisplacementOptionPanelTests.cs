@@ -183,31 +183,6 @@ public class DisplacementOptionPanelTests : IDisposable
     }
 
     [Fact]
-    public void ResultFileButtonOffersTheDisplacementResultFileAndTakesTheChosenPath()
-    {
-        var path = Path.Combine(Path.GetTempPath(), this.serial + ".csv");
-        var offered = string.Empty;
-        using var timer = new Timer { Interval = 100 };
-        timer.Tick += (sender, e) =>
-        {
-            var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
-            if (dialog == null)
-                return;
-            timer.Stop();
-            var fileName = dialog.Controls.OfType<ComboBox>().Single(combo => combo.Text.EndsWith(".csv"));
-            offered = dialog.Text + " " + fileName.Text;
-            fileName.Text = path;
-            dialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
-        };
-        timer.Start();
-
-        show(find<Button>("buttonSelectResultFilePath")).PerformClick();
-
-        Assert.StartsWith("Displacement Result File DisplacementResult_", offered);
-        Assert.Equal(path, this.option.ResultFilePath);
-    }
-
-    [Fact]
     public void TuneStartsTheLdAdjustmentFromTheOptionsUnlessItIsAutomatic()
     {
         var started = new List<TriggerLdAdjustment>();

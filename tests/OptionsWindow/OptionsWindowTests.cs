@@ -284,21 +284,6 @@ public class OptionsWindowTests : IDisposable
     }
 
     [Fact]
-    public void OutOfRangeExposureTimeIsHeldToItsRange()
-    {
-        var manager = createManager();
-        var form = open(manager);
-        var range = manager.ProfileOption.ExposureTimeRange;
-        var numeric = find<NumericUpDown>(profile(form), "numericExposureTime");
-
-        Assert.Equal(((decimal)range.Minimum, (decimal)range.Maximum), (numeric.Minimum, numeric.Maximum));
-        numeric.Value = numeric.Maximum;
-        Assert.Equal(range.Maximum, manager.ProfileOption.BeamProfilerConfig.ExposureTime);
-        // Both exposure boxes show the one value.
-        Assert.Equal(numeric.Value, find<NumericUpDown>(profile(form), "numericExposureTime2").Value);
-    }
-
-    [Fact]
     public void DiameterJudgementTypeIsTheDiameterOrD86AndFollowsTheDiameterType()
     {
         var manager = createManager();

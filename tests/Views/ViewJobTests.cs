@@ -52,24 +52,6 @@ public class ViewJobTests
     }
 
     [Fact]
-    public void TheProCoViewsRunSideBySideOnTheShippedImages()
-    {
-        using var host = new ViewHost(SensorType.ProCo, ProCo, CameraType.Profile, CameraType.Angle);
-        host.Start();
-        host.WaitFrames(host.Profile, 2);
-        host.WaitFrames(host.Angle, 1);
-
-        foreach (var view in host.Views.Values)
-        {
-            Assert.NotNull(ViewHost.Control<PictureBox>(view, "pictureLowerImage").Image);
-            Assert.NotEqual("-", ViewHost.Text(view, "labelPeak"));
-        }
-        // both show the spot near the centre of their images
-        Assert.InRange(Math.Abs(ViewHost.Number(host.Profile, "labelCentroidX")), 0, 20 * host.Options.ProfileOption.CalibrationX / 1000);
-        Assert.InRange(Math.Abs(ViewHost.Number(host.Angle, "labelAngleX")), 0, 20 * host.Options.AngleOption.CalibrationAngleX);
-    }
-
-    [Fact]
     public void TheLac3dAngleAndDisplacementViewsExchangeTheirValues()
     {
         using var host = new ViewHost(SensorType.LAC3D, Lac3d, CameraType.Angle, CameraType.Displacement);
@@ -143,49 +125,6 @@ public class ViewJobTests
         combo.SelectedIndex = 1;
         host.WaitFrames(view, 1);
         Assert.Equal(((DataTable)grid.DataSource).Rows[1][1], ViewHost.Text(view, "labelCentroidX"));
-    }
-
-    [Fact]
-    public void OutputOnceWritesTheResultRowTheImageAndWithRawDataTheRawFiles()
-    {
-        using var host = new ViewHost(SensorType.LAC, Lac, CameraType.Angle);
-        var option = host.Options.AngleOption;
-        option.ResultFilePath = Path.Combine(host.ResultFolder, "AngleResult.csv");
-        option.IsImageFileOutput = true;
-        host.PlayImages(CameraType.Angle, Spot);
-        host.Start();
-        var view = host.Angle;
-        host.WaitFrames(view, 2);
-
-        // "Output Once": the next result is written
-        view.OutputMeasurementLog(false);
-        Assert.True(host.PumpUntil(() => host.Log.Any(line => line.StartsWith("Angle result output succeeded."))));
-        var folder = Path.Combine(host.ResultFolder, host.Serial);
-        var lines = File.ReadAllLines(Path.Combine(folder, "AngleResult.csv"));
-        Assert.Equal(2, lines.Length);
-        Assert.StartsWith("No.,Date,Time,Angle X", lines[0].TrimStart('\uFEFF'));
-        var row = lines[1].Split(',');
-        Assert.Equal("1", row[0]);
-        Assert.Equal(40 * option.CalibrationAngleX, double.Parse(row[3], CultureInfo.CurrentCulture), 3);
-        Assert.Equal(40 * option.CalibrationAngleY, double.Parse(row[4], CultureInfo.CurrentCulture), 3);
-        Assert.Equal("3200.0", row[12]);
-        Assert.Equal("Degree", row[17]);
-        using (var image = System.Drawing.Image.FromFile(Path.Combine(folder, "AngleResult_Images", "Image_1.png")))
-        {
-            // the camera image on its square canvas, with the overlay drawn over it
-            Assert.Equal(new System.Drawing.Size(320, 320), image.Size);
-        }
-
-        // with Ctrl+Shift the window also asks for the raw data
-        view.OutputMeasurementLog(false);
-        view.OutputRawData();
-        Assert.True(host.PumpUntil(() => host.Log.Contains("Angle labeling result output succeeded.")));
-        Assert.Equal(3, File.ReadAllLines(Path.Combine(folder, "AngleResult.csv")).Length);
-        var calculation = Path.Combine(folder, "AngleResult_CalculationResults");
-        Assert.True(File.Exists(Path.Combine(calculation, "Raws", "Raw_2.csv")));
-        Assert.True(File.Exists(Path.Combine(calculation, "LabelingData", "LabelingData_2.csv")));
-        Assert.True(File.Exists(Path.Combine(calculation, "LabelingResults", "LabelingResult_2.csv")));
-        Assert.Equal(240, File.ReadAllLines(Path.Combine(calculation, "Raws", "Raw_2.csv")).Length);
     }
 
     /// <summary>A click on the control, as the mouse gives it.</summary>

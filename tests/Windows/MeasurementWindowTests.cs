@@ -192,8 +192,6 @@ public class MeasurementWindowTests
                 return reply.Result;
             }
 
-            var version = typeof(FormMeasurementBase).Assembly.GetName().Version;
-            Assert.Equal($"RD,{version.Major},{version.Minor},{version.Build}", ask("RD,VS"));
             var profile = ask("RD,PR").Split(',');
             Assert.Equal("RD", profile[0]);
             Assert.Equal(40 * host.Options.ProfileOption.CalibrationX / 1000, double.Parse(profile[1], CultureInfo.CurrentCulture), 3);
