@@ -103,12 +103,6 @@ public partial class PanelAngleOption : PanelMeasurementOptionBase
         this.groupSubstitutionOfMeasuredDisplacement.Visible = productType == ProductType.H720;
     }
 
-    /// <summary>
-    /// 列挙値の選択肢 (Enum.GetValues の順。別名は一つとして並べ、選択位置のバインドと揃える)
-    /// </summary>
-    private static System.Collections.Generic.List<EnumInfo<T>> enumInfos<T>() where T : struct, Enum
-        => Enum.GetValues(typeof(T)).Cast<T>().Distinct().Select(value => new EnumInfo<T>(value)).ToList();
-
     private void buttonSelectResultFilePath_Click(object sender, EventArgs e)
     {
         SetResultFilePath(this.textResultFilePath, this.angleOption.AppId, optionName, this.angleOption.ResultNameDefault, this.productSerialNumber);

@@ -316,6 +316,12 @@ namespace Valnemex.MtoApplication.Options.Common
         }
 
         /// <summary>
+        /// 列挙値の選択肢 (Enum.GetValues の順。別名は一つとして並べ、選択位置のバインドと揃える)
+        /// </summary>
+        private protected static List<EnumInfo<T>> enumInfos<T>() where T : struct, Enum
+            => Enum.GetValues(typeof(T)).Cast<T>().Distinct().Select(value => new EnumInfo<T>(value)).ToList();
+
+        /// <summary>
         /// バインド先の現在の値
         /// </summary>
         private static object getBoundValue(Binding binding)

@@ -125,12 +125,6 @@ namespace Valnemex.MtoApplication.Options.Displacement
             comboFontSizePower.DataSource = Enum.GetValues(typeof(FontSizeType));
         }
 
-        /// <summary>
-        /// 列挙値の選択肢 (Enum.GetValues の順。別名は一つとして並べ、選択位置のバインドと揃える)
-        /// </summary>
-        private static List<EnumInfo<T>> enumInfos<T>() where T : struct, Enum
-            => Enum.GetValues(typeof(T)).Cast<T>().Distinct().Select(value => new EnumInfo<T>(value)).ToList();
-
         private void PanelDisplacementOption_Load(object sender, EventArgs e)
         {
             changeControlFont(this.Controls);
