@@ -10,6 +10,7 @@ using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
 using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.Options;
+using Valnemex.Platform.Types;
 using Xunit;
 
 namespace Valnemex.MtoApplication.Tests.Options;
@@ -21,6 +22,25 @@ namespace Valnemex.MtoApplication.Tests.Options;
 [CollectionDefinition("Options", DisableParallelization = true)]
 public sealed class OptionsCollection
 {
+}
+
+/// <summary>
+/// The limit table that all options share, as it was when this was made; disposing puts it back, so that what an
+/// H720's options narrow does not pass on to the next test.
+/// </summary>
+public sealed class KeptLimitTable : IDisposable
+{
+    private readonly List<(string Key, Limit<double> Limit, double Minimum, double Maximum)> limits =
+        OptionsUtilities.LimitKeyValuePairs.Select(pair => (pair.Key, pair.Value, pair.Value.Minimum, pair.Value.Maximum)).ToList();
+
+    public void Dispose()
+    {
+        foreach (var (key, limit, minimum, maximum) in this.limits)
+        {
+            (limit.Minimum, limit.Maximum) = (minimum, maximum);
+            OptionsUtilities.LimitKeyValuePairs[key] = limit;
+        }
+    }
 }
 
 /// <summary>
@@ -38,6 +58,7 @@ public abstract class OptionsTestBase : IDisposable
     };
 
     private readonly List<string> serials = new();
+    private readonly KeptLimitTable limits = new();
 
     public static IEnumerable<object[]> TypeNames => Products.Keys.Select(typeName => new object[] { typeName });
 
@@ -96,6 +117,7 @@ public abstract class OptionsTestBase : IDisposable
 
     public void Dispose()
     {
+        this.limits.Dispose();
         foreach (var serial in this.serials)
         {
             var directory = Path.Combine(MtoApplicationUtilities.MtoApplicationDirectory, serial);

@@ -13,6 +13,7 @@ using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.Options;
 using Valnemex.MtoApplication.Options.Angle;
+using Valnemex.MtoApplication.Tests.Options;
 using Valnemex.Platform.Types;
 using Xunit;
 
@@ -30,6 +31,7 @@ public class AngleOptionPanelTests : IDisposable
 
     private readonly string serial = "AP-" + Guid.NewGuid().ToString("N").Substring(0, 12);
     private readonly List<Form> forms = new List<Form>();
+    private readonly KeptLimitTable limits = new KeptLimitTable();
     private readonly Dictionary<CameraType, LatestResult> latestResults = new Dictionary<CameraType, LatestResult>
     {
         [CameraType.Angle] = new LatestResult(),
@@ -62,6 +64,7 @@ public class AngleOptionPanelTests : IDisposable
 
     public void Dispose()
     {
+        this.limits.Dispose();
         foreach (var form in this.forms)
             form.Dispose();
         var folder = Path.Combine(MtoApplicationUtilities.MtoApplicationDirectory, this.serial);

@@ -14,6 +14,7 @@ using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.Options;
 using Valnemex.MtoApplication.Options.Angle;
 using Valnemex.MtoApplication.Options.Displacement;
+using Valnemex.MtoApplication.Tests.Options;
 using Valnemex.Platform.Types;
 using Xunit;
 
@@ -31,6 +32,7 @@ public class DisplacementOptionPanelTests : IDisposable
 
     private readonly string serial = "DP-" + Guid.NewGuid().ToString("N").Substring(0, 12);
     private readonly List<Form> forms = new List<Form>();
+    private readonly KeptLimitTable limits = new KeptLimitTable();
     private readonly Dictionary<CameraType, LatestResult> latestResults = new Dictionary<CameraType, LatestResult>
     {
         [CameraType.Angle] = new LatestResult(),
@@ -65,6 +67,7 @@ public class DisplacementOptionPanelTests : IDisposable
 
     public void Dispose()
     {
+        this.limits.Dispose();
         // Alternating the light sources narrows the exposure limit that all options share; give it back.
         this.manager.DisplacementOption.LdBlinkEnable = false;
         foreach (var form in this.forms)

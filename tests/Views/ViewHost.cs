@@ -20,6 +20,7 @@ using Valnemex.MtoApplication.MTO.Profile;
 using Valnemex.MtoApplication.Options;
 using Valnemex.MtoApplication.Options.AutoSave;
 using Valnemex.MtoApplication.Tests.Measurements;
+using Valnemex.MtoApplication.Tests.Options;
 using Valnemex.Platform.Types;
 using Xunit;
 
@@ -46,9 +47,8 @@ internal sealed class ViewHost : IDisposable
     private readonly bool previousIsStub = MtoApplicationUtilities.IsStub;
     private readonly string folder = Path.Combine(Path.GetTempPath(), "ViewTests", Guid.NewGuid().ToString("N"));
     private readonly List<string> imageFolders = new List<string>();
-    /// <summary>The limit table that all options share, as it was: an H720's options narrow it for every later window.</summary>
-    private readonly List<(string Key, Limit<double> Limit, double Minimum, double Maximum)> limits =
-        OptionsUtilities.LimitKeyValuePairs.Select(pair => (pair.Key, pair.Value, pair.Value.Minimum, pair.Value.Maximum)).ToList();
+    /// <summary>An H720's options narrow the limit table for every later window.</summary>
+    private readonly KeptLimitTable limits = new KeptLimitTable();
 
     /// <param name="autoSave">the window's auto save option, as the boot manager keeps it per product serial</param>
     public ViewHost(SensorType sensorType, string typeName, CameraType[] cameras, AutoSaveOption? autoSave)
@@ -238,11 +238,7 @@ internal sealed class ViewHost : IDisposable
         WindowsFormsSynchronizationContext.AutoInstall = this.previousAutoInstall;
         this.context.Dispose();
         MtoApplicationUtilities.IsStub = this.previousIsStub;
-        foreach (var (key, limit, minimum, maximum) in this.limits)
-        {
-            (limit.Minimum, limit.Maximum) = (minimum, maximum);
-            OptionsUtilities.LimitKeyValuePairs[key] = limit;
-        }
+        this.limits.Dispose();
         foreach (var directory in this.imageFolders.Append(this.folder).Append(Path.Combine(MtoApplicationUtilities.MtoApplicationDirectory, this.Serial)))
         {
             try
