@@ -1,116 +1,37 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using Valnemex.API.Library.Device;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
 using Valnemex.MtoApplication.MTO;
-using Valnemex.MtoApplication.MTO.Common;
 using Valnemex.MtoApplication.MTO.Displacement;
-using Valnemex.MtoApplication.MTO.ProductSpecifications;
 using Valnemex.MtoApplication.Options;
 using Valnemex.MtoApplication.Options.Angle;
 using Valnemex.MtoApplication.Options.Displacement;
-using Valnemex.MtoApplication.Tests.Options;
 using Valnemex.Platform.Types;
 using Xunit;
 
 namespace Valnemex.MtoApplication.Tests.OptionsWindow;
 
-/// <summary>
-/// The displacement panel of the options window of a LAC3D sensor (H720), as its measurement window creates it, with
-/// the options of a product serial of its own (its folder is deleted after each test). An H720 changes the limit table
-/// that all options share, so these run in the collection of the option tests.
-/// </summary>
+/// <summary>The displacement panel of the options window of a LAC3D sensor.</summary>
 [Collection("Options")]
-public class DisplacementOptionPanelTests : IDisposable
+public class DisplacementOptionPanelTests : Lac3dOptionPanelTestsBase
 {
-    private const string typeName = "H720CL-13505R2-10-100A";
-
-    private readonly string serial = "DP-" + Guid.NewGuid().ToString("N").Substring(0, 12);
-    private readonly List<Form> forms = new List<Form>();
-    private readonly KeptLimitTable limits = new KeptLimitTable();
-    private readonly Dictionary<CameraType, LatestResult> latestResults = new Dictionary<CameraType, LatestResult>
-    {
-        [CameraType.Angle] = new LatestResult(),
-        [CameraType.Displacement] = new LatestResult(),
-    };
-    private readonly OptionsManager manager;
-    private FormOptions? form;
-
     public DisplacementOptionPanelTests()
+        : base("DP-")
     {
-        // As FormMeasurementBase does for the product before it opens anything
-        InternalLightSource.Initialize(ProductType.H720);
-        var auth = TestAuthFiles.Create(SensorType.LAC3D, typeName, this.serial, new Size(320, 240), CameraType.Angle, CameraType.Displacement);
-        this.manager = new OptionsManager(this.serial, null, auth, new OptionCode(typeName));
-        // At the first start the product gets one named set, as the registration window would give it.
-        this.manager.AddOptionsTableEntry("Line 1");
-        this.manager.SaveTable();
-        this.manager.SynchronizeConfigFiles();
     }
 
-    /// <summary>The window as FormMeasurementBase creates it, shown.</summary>
-    private FormOptions open()
+    public override void Dispose()
     {
-        var form = new FormOptions(this.manager, this.latestResults, SensorType.LAC3D, this.serial, ProductType.H720);
-        this.forms.Add(form);
-        form.Show();
-        Application.DoEvents();
-        return form;
-    }
-
-    private T page<T>(string tabPage) where T : Control => (this.form ??= open()).Controls.Find(tabPage, true).Single().Controls.OfType<T>().Single();
-
-    public void Dispose()
-    {
-        this.limits.Dispose();
         // Alternating the light sources narrows the exposure limit that all options share; give it back.
         this.manager.DisplacementOption.LdBlinkEnable = false;
-        foreach (var form in this.forms)
-            form.Dispose();
-        var folder = Path.Combine(MtoApplicationUtilities.MtoApplicationDirectory, this.serial);
-        if (Directory.Exists(folder))
-            Directory.Delete(folder, true);
+        base.Dispose();
     }
 
     private DisplacementOption option => this.manager.DisplacementOption;
 
     private T find<T>(string name) where T : Control => (T)page<PanelDisplacementOption>("tabPageDisplacement").Controls.Find(name, true).Single();
-
-    /// <summary>Brings the tab pages that hold the control to the front, as a user does before using it.</summary>
-    private static T show<T>(T control) where T : Control
-    {
-        for (var child = (Control)control; child.Parent != null; child = child.Parent)
-        {
-            if (child is TabPage page && child.Parent is TabControl tabs)
-                tabs.SelectedTab = page;
-        }
-        Application.DoEvents();
-        return control;
-    }
-
-    /// <summary>Types the text into the box and leaves it, as a user does (the box takes an edit when it is left).</summary>
-    private static decimal type(NumericUpDown numeric, string text)
-    {
-        show(numeric).Text = text;
-        typeof(UpDownBase).GetProperty("UserEdit", BindingFlags.Instance | BindingFlags.NonPublic)!.SetValue(numeric, true);
-        typeof(NumericUpDown).GetMethod("ValidateEditText", BindingFlags.Instance | BindingFlags.NonPublic)!.Invoke(numeric, null);
-        return numeric.Value;
-    }
-
-    /// <summary>An LD driver with the LD connected.</summary>
-    private sealed class ConnectedLdDriver : ILdDriver
-    {
-        public bool IsLdConnected => true;
-        public bool Ld1OutputEnable { get; set; }
-        public bool Ld2OutputEnable { get; set; }
-        public LdDriverTriggerMode LdDriverTriggerMode { get; set; }
-        public ushort LdDriverTriggerPeriod { get; set; }
-    }
 
     [Fact]
     public void PanelShowsTheOptionWithEveryComboFilled()
