@@ -103,6 +103,28 @@ public class OptionChangeTests
     }
 
     [Fact]
+    public void TheSetListShowsTheCurrentSetAfterAnAddedSetIsCancelled()
+    {
+        using var host = new ViewHost(SensorType.LAC, ViewJobTests.Lac, CameraType.Angle);
+        saveTwoSets(host.Options);
+        var options = openOptions(host);
+        find<Button>(options, "buttonOptionsSelect").PerformClick();
+        var registration = options.OwnedForms.OfType<FormOptionsRegistration>().Single();
+        find<TextBox>(registration, "textOptionsName").Text = "C";
+        find<Button>(registration, "buttonAdd").PerformClick();
+        registration.Close();
+
+        find<Button>(options, "buttonOptionsCancel").PerformClick();
+        host.Pump(100);
+        var combo = find<ComboBox>(options, "comboOptionsSelect");
+        Assert.Equal(new object[] { "A", "B" }, combo.Items.Cast<object>());
+        Assert.Equal(0, combo.SelectedIndex);
+        combo.SelectedIndex = 1;
+        host.Pump(100);
+        Assert.Equal(1, host.Options.OptionsTable.CurrentIndex);
+    }
+
+    [Fact]
     public void TheCommunicationPageShowsTheSetInUse()
     {
         using var host = new ViewHost(SensorType.LAC, ViewJobTests.Lac, CameraType.Angle);

@@ -225,6 +225,9 @@ public class FormOptions : Form
                 break;
             case ListChangedType.ItemAdded:
                 comboOptionsSelect.Items.Add(optionsManager.OptionsTable.Options[e.NewIndex].OptionsName);
+                // A reloaded table adds the current set again after the Reset emptied the combo, and
+                // an unchanged CurrentIndex sends no notice, so the set is selected here.
+                if (e.NewIndex == optionsManager.OptionsTable.CurrentIndex) comboOptionsSelect.SelectedIndex = e.NewIndex;
                 break;
             // Combo items mirror the options list one to one, so NewIndex is also the position of
             // the combo item to remove.
