@@ -116,13 +116,13 @@ namespace Valnemex.MtoApplication.Authentication.DeviceInformations.AuthFileConv
             // Input longer than the field is truncated to the field length, so an 8-byte long
             // written to a 4-byte field keeps only its first 4 bytes.
             var len = Math.Min(byteValues.Length, offset.Length);
-            // Fills any gap before the field with zeros so the appended bytes start at
-            // offset.Offset when the list is no longer than that.
-            setBlank(binaryValues, offset.Offset);
+            // Fills the list with zeros up to the end of the field so the bytes are written in
+            // place starting at offset.Offset.
+            setBlank(binaryValues, offset.Offset + offset.Length);
 
             for (var i = 0; i < len; i++)
             {
-                binaryValues.Add(byteValues[i]);
+                binaryValues[offset.Offset + i] = byteValues[i];
             }
 
             // Extends the list to the end of the field when the input was shorter than the field.
