@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Valnemex.MtoApplication.Authentication.Cryptography;
 using Valnemex.MtoApplication.Authentication.DeviceInformations;
@@ -573,9 +574,15 @@ namespace Valnemex.MtoApplication.Authentication.DeviceInformations.AuthFileConv
 					binaryValues,
 					coefficientOffsets[CoefficientInformationType.TimeStampSecond].GetOffset(offset));
 				// The year field is the 8-bit value written as Year % 100, so a written 2024 comes
-				// back as "24/…". Whatever year TryParse makes of that is kept. If parsing fails,
-				// the coefficient keeps its default time stamp instead of throwing.
-				if (DateTime.TryParse($"{year}/{month}/{day} {hour}:{minute}:{second}", out var result))
+				// back as "24/…". It is parsed year first with the invariant calendar, whatever the
+				// system culture. If parsing fails, the coefficient keeps its default time stamp
+				// instead of throwing.
+				if (DateTime.TryParseExact(
+					$"{year}/{month}/{day} {hour}:{minute}:{second}",
+					"y/M/d H:m:s",
+					CultureInfo.InvariantCulture,
+					DateTimeStyles.None,
+					out var result))
 				{
 					coefficient.TimeStamp = result;
 				}
@@ -793,9 +800,10 @@ namespace Valnemex.MtoApplication.Authentication.DeviceInformations.AuthFileConv
 			var coefficentAddress = deviceOffset + (cameraOffset * (deviceIndex + 1));
 			var coefficientSize = (decimal)device.DeviceCalibration.Coefficients.Sum(coefficient =>
 				getCoefficientInformationSize(coefficient));
-			// The count includes coefficients with no values, even though the writer emits no
-			// bytes for them. The reader still reads this many blocks.
-			var coefficentCount = (decimal)device.DeviceCalibration.Coefficients.Count;
+			// The count leaves out coefficients with no values, because the writer emits no
+			// bytes for them. The reader reads this many blocks.
+			var coefficentCount = (decimal)device.DeviceCalibration.Coefficients.Count(coefficient =>
+				coefficient.Values.Count > 0);
 			setBinaryValue(
 				binaryValues,
 				(ulong)coefficentAddress,
