@@ -64,7 +64,7 @@ namespace Valnemex.MtoApplication.Communications.Commands
             var          value      = convertToResponse(property.PropertyType, property.GetValue(option));
 			
 			commandResponse.AppendFormat($"{responseType}");
-			commandResponse.AppendFormat($"{delimiter}{value}");
+			commandResponse.Append($"{delimiter}{value}");
 
 			this.CommandState = CommandState.Succeeded;
 		}
