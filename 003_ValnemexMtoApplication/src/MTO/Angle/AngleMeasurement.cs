@@ -732,7 +732,23 @@ namespace Valnemex.MtoApplication.MTO.Angle
             {
                 // Orientation is reset from NaN to 0 so that summing works. If any buffered
                 // orientation is NaN, the average is still NaN.
-                averagingResults.CalculationResults[i] = new CalculationResult() { Orientation = 0 };
+                var initial = new CalculationResult();
+                averagingResults.CalculationResults[i] = new CalculationResult(
+                    initial.BeamCentroid,
+                    initial.Diameter,
+                    initial.DiameterXY,
+                    initial.D86,
+                    initial.DivergenceDiameter,
+                    initial.DivergenceDiameterX,
+                    initial.DivergenceDiameterY,
+                    initial.DivergenceD86,
+                    initial.Ellipticity,
+                    option.BeamProfilerConfig.Orientation,
+                    0,
+                    initial.TotalCount,
+                    initial.Peak,
+                    initial.AutoApertureArea,
+                    initial.LabelingArea);
                 var bufferCount = 0;
 
                 foreach (AngleMeasurementResult bufferResult in averagingBuffer)
