@@ -682,7 +682,7 @@ partial class PanelAngleView
             tableJudgement.Controls.Add(labelOrientationJudgement, 1, 3);
             tableJudgement.Controls.Add(labelTitleOrientationJudgement, 0, 3);
             tableJudgement.Controls.Add(labelTitleEllipticityJudgement, 0, 2);
-            tableJudgement.Controls.Add(labelEllipticityJudgement, 0, 2);
+            tableJudgement.Controls.Add(labelEllipticityJudgement, 1, 2);
             tableJudgement.Controls.Add(labelTitleDivergenceJudgement, 0, 1);
             tableJudgement.Controls.Add(labelTitleAngleJudgement, 0, 0);
             tableJudgement.Controls.Add(labelAngleJudgement, 1, 0);
