@@ -427,10 +427,15 @@ public partial class PanelAngleView : PanelViewBase
 
     protected override void UpdateOriginOffsetOption(double offsetX, double offsetY)
     {
-        // The pixel offset is converted back to degrees and stored as is. It is not doubled here
-        // for Beam type, while getOriginOffsetPix halves it when reading.
+        // The pixel offset is converted back to degrees. It is doubled here for Beam type,
+        // because getOriginOffsetPix halves it when reading.
         double angleX = MtoApplicationUtilities.ConvertUnitPixToAngle(offsetX, AngleUnit.Degree, angleOption.CalibrationAngleX);
         double angleY = MtoApplicationUtilities.ConvertUnitPixToAngle(offsetY, AngleUnit.Degree, angleOption.CalibrationAngleY);
+        if (angleOption.AngleType == AngleType.Beam)
+        {
+            angleX *= 2d;
+            angleY *= 2d;
+        }
         angleOption.OriginOffsetX = angleX;
         angleOption.OriginOffsetY = angleY;
     }
