@@ -268,7 +268,7 @@ namespace Valnemex.MtoApplication.MTO.Common
             double x = 0;
             double y = 0;
 
-            if (rotateAngle == RotateAngle.Rotate0 || rotateAngle == RotateAngle.Rotate180)
+            if (rotateAngle == RotateAngle.Rotate0 || rotateAngle == RotateAngle.Rotate180 || rotateAngle == RotateAngle.Rotate360)
             {
                 x = size.X;
                 y = size.Y;
@@ -672,7 +672,10 @@ namespace Valnemex.MtoApplication.MTO.Common
             BitmapData data = bitmap.LockBits(new Rectangle(0, 0, bitmap.Width, bitmap.Height), ImageLockMode.ReadOnly, bitmap.PixelFormat);
 
             byte[] filePixels = new byte[bitmap.Width * bitmap.Height];
-            Marshal.Copy(data.Scan0, filePixels, 0, filePixels.Length);
+            for (int row = 0; row < bitmap.Height; row++)
+            {
+                Marshal.Copy(data.Scan0 + row * data.Stride, filePixels, row * bitmap.Width, bitmap.Width);
+            }
             bitmap.UnlockBits(data);
 
             ushort[] convertedPixels = new ushort[bitmap.Width * bitmap.Height];
