@@ -1440,8 +1440,8 @@ namespace Valnemex.MtoApplication.MTO.Displacement
         private void drawDisplacementUpperImage( ResultBase[] resultBase, LabelingResult[] labelingResults )
         {
             var resultImage = new Bitmap(this.pictureUpperImage.Width, this.pictureUpperImage.Height);
-            // This initial bitmap is replaced by GetCroppedBitmap below and never used.
-            Bitmap enlargedUpperImage = new Bitmap(this.pictureUpperImage.Width, this.pictureUpperImage.Height);
+            // Assigned from GetCroppedBitmap below.
+            Bitmap enlargedUpperImage = null;
 
             using (Graphics graphics = Graphics.FromImage(resultImage))
             {
@@ -2051,7 +2051,7 @@ namespace Valnemex.MtoApplication.MTO.Displacement
             var polynomialCoefficients = this.polynomialCoefficients.Select((PolynomialCoefficient coefficient) => { return coefficient.PolynomialCoefficients; }).ToList();
             this.localCorrections = this.localCorrectionCoefficients
                                     .Select((CoefficientInformation coefficient) =>
-                                           { return new LocalCorrection(coefficient.LocalCorrectionData, this.tempWorkingDistanceCoefficient.PolynomialCoefficients, this.optionCode.WorkingDistance, polynomialRanges, polynomialCoefficients, this.displacementMeasurement.DisplacementLimit); }).ToList();
+                                           { return new LocalCorrection(coefficient.LocalCorrectionData, this.tempWorkingDistanceCoefficient?.PolynomialCoefficients, this.optionCode.WorkingDistance, polynomialRanges, polynomialCoefficients, this.displacementMeasurement.DisplacementLimit); }).ToList();
         }
 
         /// <summary>
@@ -2185,8 +2185,9 @@ namespace Valnemex.MtoApplication.MTO.Displacement
                         this.OnSystemLogEvent("Displacement roi data output failed." + (outputRoiDataException != null ? ", " + outputRoiDataException.Message : String.Empty));
                     }
 
-                    // Indexes LabelingData with resultIndex without a length check.
-                    if (this.resultFile.SaveLabelingData(this.ViewType, this.displacementOption.ResultFilePath, e.LabelingData[resultIndex], out Exception outputLabelingDataException))
+                    // Labelling data is written only when an entry exists for resultIndex.
+                    Exception outputLabelingDataException = null;
+                    if (resultIndex >= 0 && resultIndex < e.LabelingData.Length && this.resultFile.SaveLabelingData(this.ViewType, this.displacementOption.ResultFilePath, e.LabelingData[resultIndex], out outputLabelingDataException))
                     {
                         this.OnSystemLogEvent("Displacement labeling data output succeeded.");
                     }
@@ -2663,7 +2664,7 @@ namespace Valnemex.MtoApplication.MTO.Displacement
                 return ((this.displacementMeasurement.DisplacementLimit + this.viewCoordinateWidthMargin) * 2 - (horizontalValue * -1)) * this.viewImageScalingSizeRate.Width - this.viewImageCenter.X;
             }
 
-            return MtoApplicationUtilities.ConvertToImageCoordinateX(horizontalValue, this.displacementImageCenter.X, this.displacementOption.CalibrationValue.X) * this.viewImageScalingSizeRate.Width;
+            return MtoApplicationUtilities.ConvertToImageCoordinateX(horizontalValue.MiliToMicro(), this.displacementImageCenter.X, this.displacementOption.CalibrationValue.X) * this.viewImageScalingSizeRate.Width;
         }
 
         private double convertVerticalValueToDrawCoordinate(double verticalValue)
