@@ -365,11 +365,10 @@ namespace Valnemex.MtoApplication.MTO.LDAdjustment
             }
 
             // This picks the smallest table key at or above the current LD power. If there is
-            // none, it falls back to ushort.MaxValue, and the indexer throws KeyNotFoundException
-            // unless that key exists.
+            // none, it falls back to the largest table key.
             ushort gainKey = this.referenceGain.Keys
                 .Where(key => key >= this.currentLdPower)
-                .DefaultIfEmpty(ushort.MaxValue)
+                .DefaultIfEmpty(this.referenceGain.Keys.DefaultIfEmpty(ushort.MaxValue).Max())
                 .Min();
 
             return this.referenceGain[gainKey];
