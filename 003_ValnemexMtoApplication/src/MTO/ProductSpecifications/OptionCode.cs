@@ -152,7 +152,7 @@ public class OptionCode
         }
 
         // Enum.TryParse also accepts numeric strings and names of types with no specification
-        // here; those reach the default case and throw instead of returning false.
+        // here; those reach the default case, which reports no specification.
         if (!Enum.TryParse(match.Groups[1].Value, out ProductType productType))
         {
             return (null, ProductType.None);
@@ -172,7 +172,7 @@ public class OptionCode
                 return (new H72Series(), productType);
 
             default:
-                throw new ArgumentException();
+                return (null, ProductType.None);
         }
     }
 
