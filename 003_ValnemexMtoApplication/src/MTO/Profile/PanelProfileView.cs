@@ -1010,13 +1010,13 @@ namespace Valnemex.MtoApplication.MTO.Profile
 
                         if( !double.IsNaN( outLinePosition.X ) )
                         {
-                            // The comparison uses the signed position, not its absolute value, so
-                            // any negative position passes.
-                            absValueResult = absValueResult & ( outLinePosition.X <= absolteLinePositionJudgementValue );
+                            // The comparison uses the absolute value of the position, so a
+                            // deviation on either side of the origin is judged.
+                            absValueResult = absValueResult & ( Math.Abs( outLinePosition.X ) <= absolteLinePositionJudgementValue );
                         }
                         if( !double.IsNaN( outLinePosition.Y ) )
                         {
-                            absValueResult = absValueResult & ( outLinePosition.Y <= absolteLinePositionJudgementValue );
+                            absValueResult = absValueResult & ( Math.Abs( outLinePosition.Y ) <= absolteLinePositionJudgementValue );
                         }
                         outLinePositionJudgement = absValueResult ? JudgementOK : JudgementNG;
                     }
