@@ -147,14 +147,13 @@ namespace Valnemex.MtoApplication.MTO.UserControls
                 // ヘッダーセル
                 for (int columnIndex = 0; columnIndex < dgv.ColumnCount; columnIndex++)
                 {
-                    // The inner loop counts data rows (RowCount), not header rows, so the number
-                    // of header bands drawn follows the grid's row count rather than
-                    // ColumnHeaderRowCount.
-                    for (int rowIndex = 0; rowIndex < dgv.RowCount; rowIndex++)
+                    // The inner loop counts header rows, so the number of header bands drawn
+                    // follows ColumnHeaderRowCount.
+                    for (int rowIndex = 0; rowIndex < this.ColumnHeaderRowCount; rowIndex++)
                     {
                         // Row -1 asks for the column header cell; the header rectangle's Bottom is
                         // kept so the last band can stretch to the real header edge.
-                        Rectangle rect = dgv.GetCellDisplayRectangle(columnIndex, rowIndex - 1, true);
+                        Rectangle rect = dgv.GetCellDisplayRectangle(columnIndex, -1, true);
                         int bottom = rect.Bottom;
 
                         // The border offset shifts each band down by 0, 1 or 2 pixels so the bands
@@ -181,7 +180,7 @@ namespace Valnemex.MtoApplication.MTO.UserControls
                         rect.Height = headerRowHeight;
 
                         //最後の行を補正
-                        if (rowIndex == dgv.RowCount - 1)
+                        if (rowIndex == this.ColumnHeaderRowCount - 1)
                         {
                             // The last band ends one line above the header bottom instead of using
                             // headerRowHeight, so leftover pixels from the integer division land
@@ -206,7 +205,7 @@ namespace Valnemex.MtoApplication.MTO.UserControls
                             e.Graphics.FillRectangle(brush, rect);
 
                             //最後の行に文字列書く
-                            if (rowIndex == dgv.RowCount - 1)
+                            if (rowIndex == this.ColumnHeaderRowCount - 1)
                             {
                                 string text = dgv.Columns[columnIndex].HeaderText;
                                 TextFormatFlags tff = this.getTextFormatFlags(dgv, dgv.ColumnHeadersDefaultCellStyle.Alignment);
