@@ -655,19 +655,20 @@ namespace Valnemex.MtoApplication.MeasurementForms
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.components != null))
+            if (disposing)
             {
-                this.components.Dispose();
+                this.components?.Dispose();
                 this.formOptions?.Dispose();
                 this.commandResponder?.Dispose();
                 foreach (var panelView in this.panelViews.Values)
                 {
                     panelView?.Dispose();
                 }
-                foreach (var latestResult in this.LatestResults.Values)
-                {
-                    latestResult.Dispose();
-                }
+                if (this.LatestResults != null)
+                    foreach (var latestResult in this.LatestResults.Values)
+                    {
+                        latestResult.Dispose();
+                    }
             }
             base.Dispose(disposing);
         }
