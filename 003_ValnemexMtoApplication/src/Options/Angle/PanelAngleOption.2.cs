@@ -54,7 +54,13 @@ namespace Valnemex.MtoApplication.Options.Angle
                 OptionsUtilities.IsValueChange(angleOption.BeamProfilerConfig.FrameRate, value, out var limit, nameof(angleOption.BeamProfilerConfig.FrameRate));
                 e.Value = limit;
             };
-            AddBinding(this.numericFrameRate2, angleOption.BeamProfilerConfig, nameof(angleOption.BeamProfilerConfig.FrameRate));
+            AddBinding(this.numericFrameRate2, angleOption.BeamProfilerConfig, nameof(angleOption.BeamProfilerConfig.FrameRate))
+                .Parse += (sender, e) =>
+                {
+                    var value = Convert.ToDouble(e.Value).LimitToRange(angleOption.FrameRateRange);
+                    OptionsUtilities.IsValueChange(angleOption.BeamProfilerConfig.FrameRate, value, out var limit, nameof(angleOption.BeamProfilerConfig.FrameRate));
+                    e.Value = limit;
+                };
             AddBinding(this.checkBinningEnabled, angleOption, nameof(angleOption.BinningEnabled));
             // This call runs before the rotation combo is bound. It clears and rebuilds the
             // mirroring bindings, so running it again after a rotation change will not add a
