@@ -244,12 +244,12 @@ namespace Valnemex.MtoApplication.Options.Angle
             this.numericOriginOffsetSecY.DecimalPlaces = 1;
             this.numericOriginOffsetSecY.Location = new System.Drawing.Point(26, 33);
             this.numericOriginOffsetSecY.Maximum = new decimal(new int[] {
-            10,
+            36000,
             0,
             0,
             0});
             this.numericOriginOffsetSecY.Minimum = new decimal(new int[] {
-            10,
+            36000,
             0,
             0,
             -2147483648});
