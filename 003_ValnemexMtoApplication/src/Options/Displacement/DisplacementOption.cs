@@ -848,6 +848,7 @@ namespace Valnemex.MtoApplication.Options.Displacement
             displacementJudgementEnabled = false;
             displacementJudgementMinimum = 0.0;
             displacementJudgementMaximum = 0.0;
+            lengthUnit = Options.LengthUnit.Millimeter;
             decimalPointDisplacement = DecimalPointDefault;
             decimalPointThickness = DecimalPointDefault;
             isVisibleDisplacement = true;
@@ -859,6 +860,7 @@ namespace Valnemex.MtoApplication.Options.Displacement
             // them when the stored values are applied.
             maskPosition1 = 0.0;
             maskPosition2 = 0.0;
+            isDisplacementViewMode = true;
             displacementOrderType = DisplacementOrderType.Near;
             beamProfilerConfig.AutoApertureEnabled = false;
             substitutionEnabled = false;
