@@ -160,8 +160,6 @@ namespace Valnemex.MtoApplication.Options
                 // finish on the context thread.
                 onOptionsTableSavedEvent();
             }
-            // The change flag is cleared only after a save that did not throw.
-            OptionChanged = false;
         }
 
         /// <summary>
@@ -274,8 +272,12 @@ namespace Valnemex.MtoApplication.Options
             if ( optionsIndex < 0 || optionsIndex > optionsTable.Options.Count - 1) return false;
             // The chosen entry's file is loaded through the same configFile that saves the live
             // options.
-            configFile.Load( Path.Combine( configDirectory, optionsTable.Options[optionsIndex].FileName ) );
-            var comparisonOptions = configFile.Refer<OptionsData>( configKey );
+            OptionsData comparisonOptions;
+            lock ( configFileLock )
+            {
+                configFile.Load( Path.Combine( configDirectory, optionsTable.Options[optionsIndex].FileName ) );
+                comparisonOptions = configFile.Refer<OptionsData>( configKey );
+            }
             // Switching by command is refused when the target set uses a different COM port or
             // baud rate than the current one.
             if ( this.optionsData.CommunicationOption.ComPort != comparisonOptions.CommunicationOption.ComPort ||
