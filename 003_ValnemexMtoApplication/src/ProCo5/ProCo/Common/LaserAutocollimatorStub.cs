@@ -311,9 +311,15 @@ namespace ProCo5.ProCo.Common
             this.isCalculating = true;
             
             Task.Run(() => {
-                calculateTilt(0);
-                raiseNewResult(0);
-                this.isCalculating = false;
+                try
+                {
+                    calculateTilt(0);
+                    raiseNewResult(0);
+                }
+                finally
+                {
+                    this.isCalculating = false;
+                }
             });
             // NewFrame runs on its own task, so it has no fixed order relative to the calculation
             // or NewResult.
