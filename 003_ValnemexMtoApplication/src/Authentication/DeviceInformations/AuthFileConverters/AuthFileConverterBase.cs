@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 
@@ -433,9 +434,11 @@ namespace Valnemex.MtoApplication.Authentication.DeviceInformations.AuthFileConv
             var minute = toUInt16(binaryValues, offsetMinute.GetOffset(startOffset));
             var second = toUInt16(binaryValues, offsetSecond.GetOffset(startOffset));
 
-            // The text is parsed with the current culture's rules. Out-of-range parts, such as
-            // month 13 or hour 25, fail to parse and yield DateTime.MinValue instead of throwing.
-            if (!DateTime.TryParse($"{year}/{month}/{day} {hour}:{minute}:{second}", out var dateTime))
+            // The text is parsed year first with the invariant calendar, whatever the system
+            // culture. Out-of-range parts, such as month 13 or hour 25, fail to parse and yield
+            // DateTime.MinValue instead of throwing.
+            if (!DateTime.TryParseExact($"{year}/{month}/{day} {hour}:{minute}:{second}", "y/M/d H:m:s",
+                CultureInfo.InvariantCulture, DateTimeStyles.None, out var dateTime))
             {
                 dateTime = DateTime.MinValue;
             }
