@@ -242,11 +242,12 @@ public class ProfileMeasurement : MeasurementBase
 
         for (int index = 0; index < resultLength; index++)
         {
-            averagingResult.CalculationResults[index] = new();
             // Orientation and LinePosition start at NaN in the default constructor, so they are
-            // reset to zero before the sums begin.
-            averagingResult.CalculationResults[index].Orientation = 0;
-            averagingResult.CalculationResults[index].LinePosition = new PointD(0, 0);
+            // set to zero before the sums begin, with the options' enabled flags.
+            var initial = new CalculationResult();
+            averagingResult.CalculationResults[index] = new(initial.BeamCentroid, initial.Diameter, initial.DiameterXY, initial.D86, initial.Ellipticity,
+                option.BeamProfilerConfig.Orientation, 0, option.BeamProfilerConfig.ImageProcessingMode, new PointD(0, 0),
+                initial.TotalCount, initial.Peak, initial.AutoApertureArea, initial.LabelingArea);
 
             int eachElement = 0;
 
