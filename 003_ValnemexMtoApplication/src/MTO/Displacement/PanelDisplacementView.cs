@@ -1458,6 +1458,7 @@ namespace Valnemex.MtoApplication.MTO.Displacement
                 Rectangle enlargedImageRectangle = this.GetEnlargedRectangle(defaultImageRectangle, this.EnlargeRate);
                 enlargedUpperImage = this.GetCroppedBitmap(resultImage, enlargedImageRectangle);
             }
+            resultImage.Dispose();
 
             // The old image is disposed on the UI thread just before it is replaced, so the
             // picture box is never left holding a disposed bitmap.
