@@ -51,9 +51,14 @@ namespace Valnemex.MtoApplication.Options.Displacement
                     "FrameRate");
                 e.Value = days;
             });
-            // Unlike numericFrameRate, this second FrameRate control has no Parse handler, so no
-            // FrameRateRange limit is applied here.
-            AddBinding(numericFrameRate2, optionDirect.BeamProfilerConfig, nameof(BeamProfilerConfig.FrameRate));
+            AddBinding(numericFrameRate2, optionDirect.BeamProfilerConfig, nameof(BeamProfilerConfig.FrameRate))
+                .Parse += new ConvertEventHandler((sender, e) =>
+            {
+                var limited = ((double)((decimal)e.Value)).LimitToRange(optionDirect.FrameRateRange);
+                OptionsUtilities.IsValueChange(optionDirect.BeamProfilerConfig.FrameRate, limited, out var days,
+                    "FrameRate");
+                e.Value = days;
+            });
             AddBinding(checkBinningEnabled, optionDirect, nameof(DisplacementOption.BinningEnabled));
 
             // 変位量判定セクション
