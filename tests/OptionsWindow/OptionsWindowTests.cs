@@ -41,12 +41,7 @@ public class OptionsWindowTests : IDisposable
     public void Dispose()
     {
         foreach (var form in this.forms)
-        {
-            // The window keeps its registration window until it is closed for good; a test disposes both.
-            foreach (var owned in form.OwnedForms)
-                owned.Dispose();
             form.Dispose();
-        }
         var folder = Path.Combine(MtoApplicationUtilities.MtoApplicationDirectory, this.serial);
         if (Directory.Exists(folder))
             Directory.Delete(folder, true);

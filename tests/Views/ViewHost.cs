@@ -225,12 +225,6 @@ internal sealed class ViewHost : IDisposable
     {
         this.Close();
         this.Form.Dispose();
-        // The window's Dispose leaves its Options window, and that one's Dispose its registration window (each
-        // disposes only with a components container it never makes); they would stay among the open forms.
-        var options = Field<FormOptions>(this.Form, "formOptions");
-        foreach (var owned in options.OwnedForms)
-            owned.Dispose();
-        options.Dispose();
         this.restore();
     }
 

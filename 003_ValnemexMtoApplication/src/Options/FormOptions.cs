@@ -274,9 +274,9 @@ public class FormOptions : Form
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing && components != null)
+        if (disposing)
         {
-            components.Dispose();
+            components?.Dispose();
             formOptionsRegistration?.Dispose();
         }
         base.Dispose(disposing);
