@@ -27,6 +27,7 @@ public class OptionCodeTests
     [InlineData("H420CL-200R2-10-100A")]   // angle range not in the table
     [InlineData("H650VL-13507B1-10-100A")] // profile range not in the table
     [InlineData("H710CL-13550R2-10-050A")] // matches the series but is no product
+    [InlineData("H103CL-135R2-10-100A")]   // a product type with no specification here
     [InlineData("LAC-100")]
     public void BadTypeNameIsNotAnalyzedAndKeepsDefaults(string typeName)
     {
