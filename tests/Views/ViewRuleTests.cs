@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Valnemex.MtoApplication.Authentication.DeviceInformations.Enums;
@@ -112,6 +113,26 @@ public class ViewRuleTests : IDisposable
 
         move.Invoke(view, new object[] { picture, new MouseEventArgs(MouseButtons.None, 0, picture.Width / 2, 2, 0) });
         Assert.Equal("X: --- Y: ---", ViewHost.Text(view, "labelCursorPosition"));
+    }
+
+    [Fact]
+    public void ADraggedOriginStaysWhereItIsDroppedForEachAngleType()
+    {
+        using var host = new ViewHost(SensorType.LAC, ViewJobTests.Lac, CameraType.Angle);
+        var view = host.Angle;
+        var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+        var center = (int)typeof(PanelViewBase).GetProperty("canvasSide", flags)!.GetValue(view) / 2d;
+        foreach (var angleType in new[] { AngleType.Tilt, AngleType.Beam })
+        {
+            // The origin is dropped 20 pixels right of and 10 above the centre; for a beam angle it is kept doubled.
+            host.Options.AngleOption.AngleType = angleType;
+            typeof(PanelViewBase).GetProperty("IsOriginDragging", flags)!.SetValue(view, true);
+            typeof(PanelViewBase).GetField("draggingOrigin", flags)!.SetValue(view, new PointD(center + 20, center - 10));
+            typeof(PanelViewBase).GetMethod("PictureUpperImage_MouseUp", flags)!.Invoke(view, new object[] { null!, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+
+            var origin = (PointD)typeof(PanelViewBase).GetProperty("OriginOffsetOption", flags)!.GetValue(view);
+            Assert.Equal((20.0, 10.0), (Math.Round(origin.X, 6), Math.Round(origin.Y, 6)));
+        }
     }
 
     [Fact]
