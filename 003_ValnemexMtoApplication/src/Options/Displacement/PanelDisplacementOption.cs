@@ -29,9 +29,9 @@ namespace Valnemex.MtoApplication.Options.Displacement
                 var limited = ((double)((decimal)e.Value)).LimitToRange(optionDirect.ExposureTimeRange);
                 // The value stored is the one IsValueChange returns through its out parameter, not
                 // the limited value directly.
-                OptionsUtilities.IsValueChange(optionDirect.BeamProfilerConfig.ExposureTime, limited, out var days,
+                OptionsUtilities.IsValueChange(optionDirect.BeamProfilerConfig.ExposureTime, limited, out var limit,
                     "ExposureTime");
-                e.Value = days;
+                e.Value = limit;
             });
             // A second control bound to the same ExposureTime property, with the same range check,
             // so both controls show one shared value.
@@ -39,25 +39,25 @@ namespace Valnemex.MtoApplication.Options.Displacement
                 .Parse += new ConvertEventHandler((sender, e) =>
             {
                 var limited = ((double)((decimal)e.Value)).LimitToRange(optionDirect.ExposureTimeRange);
-                OptionsUtilities.IsValueChange(optionDirect.BeamProfilerConfig.ExposureTime, limited, out var days,
+                OptionsUtilities.IsValueChange(optionDirect.BeamProfilerConfig.ExposureTime, limited, out var limit,
                     "ExposureTime");
-                e.Value = days;
+                e.Value = limit;
             });
             AddBinding(numericFrameRate, optionDirect.BeamProfilerConfig, nameof(BeamProfilerConfig.FrameRate))
                 .Parse += new ConvertEventHandler((sender, e) =>
             {
                 var limited = ((double)((decimal)e.Value)).LimitToRange(optionDirect.FrameRateRange);
-                OptionsUtilities.IsValueChange(optionDirect.BeamProfilerConfig.FrameRate, limited, out var days,
+                OptionsUtilities.IsValueChange(optionDirect.BeamProfilerConfig.FrameRate, limited, out var limit,
                     "FrameRate");
-                e.Value = days;
+                e.Value = limit;
             });
             AddBinding(numericFrameRate2, optionDirect.BeamProfilerConfig, nameof(BeamProfilerConfig.FrameRate))
                 .Parse += new ConvertEventHandler((sender, e) =>
             {
                 var limited = ((double)((decimal)e.Value)).LimitToRange(optionDirect.FrameRateRange);
-                OptionsUtilities.IsValueChange(optionDirect.BeamProfilerConfig.FrameRate, limited, out var days,
+                OptionsUtilities.IsValueChange(optionDirect.BeamProfilerConfig.FrameRate, limited, out var limit,
                     "FrameRate");
-                e.Value = days;
+                e.Value = limit;
             });
             AddBinding(checkBinningEnabled, optionDirect, nameof(DisplacementOption.BinningEnabled));
 
