@@ -48,6 +48,34 @@ public class LdAdjustmentTests
     }
 
     [Fact]
+    public void AnLdPowerAboveTheGainTableIsStillAdjusted()
+    {
+        // The table of LD power gains beside the program ends at 10, below the starting LD power of 2000.
+        var folder = Path.Combine(Path.GetDirectoryName(typeof(LDAdjustment).Assembly.Location)!, "LDPowerGain");
+        Directory.CreateDirectory(folder);
+        File.WriteAllLines(Path.Combine(folder, "DisplacementLDPowerGain.csv"), new[] { "LdPower,Gain", "5,0.05", "10,0.2" });
+        try
+        {
+            var ldDriverConfig = new LdDriverConfig();
+            var option = new DisplacementOption("T", null, Simulation.Device(Authentication.DeviceInformations.Enums.CameraType.Displacement), Simulation.Code, ldDriverConfig);
+            ldDriverConfig.Attach(new ConnectedLdDriver());
+            option.Ld2OutputEnable = true;
+            option.AutoExposureInitial = option.AutoExposureMax;
+            var adjustment = new LDAdjustment(option);
+
+            // A dim peak at the longest exposure raises the LD power, with the gain of the table's last entry.
+            option.OnForceStartLdAdjustment(TriggerLdAdjustment.Command);
+            adjustUntil(adjustment, 1000, () => option.Ld2Power != option.AutoLdPowerInitial);
+
+            Assert.True(option.Ld2Power > option.AutoLdPowerInitial);
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
     public void HiddenCommandRunEndsWithThePeakInRangeAndWritesItsLog()
     {
         var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
