@@ -227,6 +227,27 @@ public class ViewRuleTests : IDisposable
         Assert.Equal(new[] { "5000.0", "150.0", "-", "-", "-", "NG", "mm" }, row.Skip(11).Take(7));
     }
 
+    [Fact]
+    public void TheCursorOnTheDisplacementOriginLineReadsZero()
+    {
+        using var host = new ViewHost(SensorType.LAC3D, ViewJobTests.Lac3d, CameraType.Angle, CameraType.Displacement);
+        var option = host.Options.DisplacementOption;
+        option.OriginOffsetX = 0.05;
+        host.PlayImages(CameraType.Angle, ViewJobTests.Spot);
+        host.PlayImages(CameraType.Displacement, new[] { (180.0, 120.0, 3.0, 3.0, (byte)200) });
+        host.Start();
+        var view = host.Displacement;
+        host.WaitFrames(view, 2);
+
+        // The cursor on the drawn origin line reads 0 mm from the origin (within a pixel), not the offset.
+        var picture = ViewHost.Control<PictureBox>(view, "pictureUpperImage");
+        var origin = (PointD)typeof(PanelViewBase).GetProperty("OriginOffsetPoint", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)!.GetValue(view);
+        var move = view.GetType().GetMethod("PictureUpperImage_MouseMove", BindingFlags.Instance | BindingFlags.NonPublic)!;
+        move.Invoke(view, new object[] { picture, new MouseEventArgs(MouseButtons.None, 0, (int)Math.Round(origin.X), picture.Height / 2, 0) });
+        var x = double.Parse(ViewHost.Text(view, "labelCursorPosition").Split(' ')[1], CultureInfo.CurrentCulture);
+        Assert.Equal(0, x, 0.01);
+    }
+
     /// <summary>The options of an angle view and a result of one spot, as the view hands them to the result log.</summary>
     private (AngleOption Option, AngleResult Result) angleResult(string serial)
     {
