@@ -96,6 +96,9 @@ public sealed class CommandResponderTests : IDisposable
         Assert.Equal("RD,1", this.ask("RD,OP,LengthUnit"));
         // A property only the angle options have is read from them.
         Assert.Equal($"RD,{this.optionsManager.AngleOption.DecimalPointAngleX}", this.ask("RD,OP,DecimalPointAngleX"));
+        // Text goes out as it is, braces too.
+        profileOption.ResultFilePath = @"D:\Data\Run{1}.csv";
+        Assert.Equal(@"RD,D:\Data\Run{1}.csv", this.ask("RD,OP,ResultFilePath"));
     }
 
     [Fact]
