@@ -32,10 +32,7 @@ public class LdAdjustmentTests
     [Fact]
     public void WithAnLdDriverTheLdPowerIsLoweredOnceTheExposureIsAtItsMinimum()
     {
-        var ldDriverConfig = new LdDriverConfig();
-        var option = new DisplacementOption("T", null, Simulation.Device(Authentication.DeviceInformations.Enums.CameraType.Displacement), Simulation.Code, ldDriverConfig);
-        ldDriverConfig.Attach(new ConnectedLdDriver());
-        option.Ld2OutputEnable = true;
+        var option = ldDriverOption();
         option.AutoExposureInitial = option.AutoExposureMin;
         var adjustment = new LDAdjustment(option);
 
@@ -56,10 +53,7 @@ public class LdAdjustmentTests
         File.WriteAllLines(Path.Combine(folder, "DisplacementLDPowerGain.csv"), new[] { "LdPower,Gain", "5,0.05", "10,0.2" });
         try
         {
-            var ldDriverConfig = new LdDriverConfig();
-            var option = new DisplacementOption("T", null, Simulation.Device(Authentication.DeviceInformations.Enums.CameraType.Displacement), Simulation.Code, ldDriverConfig);
-            ldDriverConfig.Attach(new ConnectedLdDriver());
-            option.Ld2OutputEnable = true;
+            var option = ldDriverOption();
             option.AutoExposureInitial = option.AutoExposureMax;
             var adjustment = new LDAdjustment(option);
 
@@ -127,6 +121,16 @@ public class LdAdjustmentTests
             adjustment.ExecuteLdAdjustment(frame(peak), 0, 10);
             Thread.Sleep(20);
         }
+    }
+
+    /// <summary>Displacement options whose LD 2 is driven by a connected LD driver.</summary>
+    private static DisplacementOption ldDriverOption()
+    {
+        var ldDriverConfig = new LdDriverConfig();
+        var option = new DisplacementOption("T", null, Simulation.Device(Authentication.DeviceInformations.Enums.CameraType.Displacement), Simulation.Code, ldDriverConfig);
+        ldDriverConfig.Attach(new ConnectedLdDriver());
+        option.Ld2OutputEnable = true;
+        return option;
     }
 
     /// <summary>A small 12-bit frame whose brightest pixel is <paramref name="peak"/>.</summary>
