@@ -119,15 +119,13 @@ namespace Valnemex.MtoApplication.Authentication.DeviceInformations.AuthFileConv
             var len = Math.Min(byteValues.Length, offset.Length);
             // Fills the list with zeros up to the end of the field so the bytes are written in
             // place starting at offset.Offset.
-            setBlank(binaryValues, offset.Offset + offset.Length);
+            setBlank(binaryValues, offset);
 
             for (var i = 0; i < len; i++)
             {
                 binaryValues[offset.Offset + i] = byteValues[i];
             }
 
-            // Extends the list to the end of the field when the input was shorter than the field.
-            setBlank(binaryValues, offset.Offset + offset.Length);
             // Zeroes the field slots past the input length. With offset 4, length 8 and a 4-byte
             // int, bytes 4 to 7 hold the value and bytes 8 to 11 are 0.
             for (var i = byteValues.Length; i < offset.Length; i++)
