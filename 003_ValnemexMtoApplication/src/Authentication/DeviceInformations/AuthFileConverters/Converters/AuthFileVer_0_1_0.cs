@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using Valnemex.MtoApplication.Authentication.Cryptography;
 using Valnemex.MtoApplication.Authentication.DeviceInformations;
@@ -553,39 +552,17 @@ namespace Valnemex.MtoApplication.Authentication.DeviceInformations.AuthFileConv
 					binaryValues,
 					coefficientOffsets[CoefficientInformationType.EndingSign].GetOffset(offset));
 
-				// Each time stamp field occupies one byte. It is read as UInt16 at that offset,
-				// and the result depends on how toUInt16 handles a one-byte length.
-				var year = toUInt16(
+				// The year field is the 8-bit value written as Year % 100. A time stamp that does not
+				// parse gives DateTime.MinValue, the coefficient's default.
+				coefficient.TimeStamp = toDateTime(
 					binaryValues,
-					coefficientOffsets[CoefficientInformationType.TimeStampYear].GetOffset(offset));
-				var month = toUInt16(
-					binaryValues,
-					coefficientOffsets[CoefficientInformationType.TimeStampMonth].GetOffset(offset));
-				var day = toUInt16(
-					binaryValues,
-					coefficientOffsets[CoefficientInformationType.TimeStampDay].GetOffset(offset));
-				var hour = toUInt16(
-					binaryValues,
-					coefficientOffsets[CoefficientInformationType.TimeStampHour].GetOffset(offset));
-				var minute = toUInt16(
-					binaryValues,
-					coefficientOffsets[CoefficientInformationType.TimeStampMinute].GetOffset(offset));
-				var second = toUInt16(
-					binaryValues,
-					coefficientOffsets[CoefficientInformationType.TimeStampSecond].GetOffset(offset));
-				// The year field is the 8-bit value written as Year % 100, so a written 2024 comes
-				// back as "24/…". It is parsed year first with the invariant calendar, whatever the
-				// system culture. If parsing fails, the coefficient keeps its default time stamp
-				// instead of throwing.
-				if (DateTime.TryParseExact(
-					$"{year}/{month}/{day} {hour}:{minute}:{second}",
-					"y/M/d H:m:s",
-					CultureInfo.InvariantCulture,
-					DateTimeStyles.None,
-					out var result))
-				{
-					coefficient.TimeStamp = result;
-				}
+					offset,
+					coefficientOffsets[CoefficientInformationType.TimeStampYear],
+					coefficientOffsets[CoefficientInformationType.TimeStampMonth],
+					coefficientOffsets[CoefficientInformationType.TimeStampDay],
+					coefficientOffsets[CoefficientInformationType.TimeStampHour],
+					coefficientOffsets[CoefficientInformationType.TimeStampMinute],
+					coefficientOffsets[CoefficientInformationType.TimeStampSecond]);
 
 				var count = (uint)toUInt64(
 					binaryValues,
