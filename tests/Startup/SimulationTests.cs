@@ -34,5 +34,10 @@ public class SimulationTests
         var spot = result.Task.Result;
         Assert.InRange(spot.Centroid.X, brightest % image.Width - 1, brightest % image.Width + 1);
         Assert.InRange(spot.Centroid.Y, brightest / image.Width - 1, brightest / image.Width + 1);
+
+        // The default calibration spans the tilt range over the sensor's short side, centred on the sensor.
+        double anglePerPixel = autocollimator.TiltRange * 2 / image.Height;
+        Assert.Equal((spot.Centroid.X - image.Width / 2) * anglePerPixel, spot.Tilt.X, 6);
+        Assert.Equal((image.Height / 2 - spot.Centroid.Y) * anglePerPixel, spot.Tilt.Y, 6);
     }
 }

@@ -86,7 +86,9 @@ namespace ProCo5.ProCo.Common
             // Must be set before the grid is generated below. 33 points per side gives 32
             // intervals and 1089 map entries.
             this.divisionPoints = 33;
-            this.SensorSize = new Types.Size<int>();
+            // The sensor is the size of the test images it plays, with a tilt range of ±1000 μrad.
+            this.SensorSize = new Types.Size<int>(320, 240);
+            this.TiltRange = 1000;
 
             // The grid is built once from SensorSize, TiltRange and divisionPoints as they stand
             // here. Setting TiltRange later does not rebuild it.
